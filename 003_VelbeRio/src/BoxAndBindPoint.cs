@@ -1,0 +1,21 @@
+using System;
+using UnityEngine;
+
+/// <summary>
+/// Serializable so it can be edited in the inspector; type tells whether go is a box or a point.
+/// </summary>
+[Serializable]
+public class BoxAndBindPoint
+{
+    public enum TYPE
+    {
+        BOX,
+        POINT
+    }
+
+    public TYPE type;
+    public GameObject go;
+    public bool IsUiShowFlag;
+	public string Name = "NONE";
+
+}

@@ -78,7 +78,7 @@ public sealed partial class ProtoMsgSerializer : TypeModel
 				List<ItemInfo_> list2 = list;
 				SubItemToken token = ProtoReader.StartSubItem(reader);
 				// Each element is read with null so that it gets its own new ItemInfo_ instance.
-				ItemInfo_ item = Read(null, reader);
+				ItemInfo_ item = Read((ItemInfo_)null, reader);
 				ProtoReader.EndSubItem(token, reader);
 				list2.Add(item);
 			}
@@ -119,73 +119,73 @@ public sealed partial class ProtoMsgSerializer : TypeModel
 			// The header byte is (field << 3) | wire type, e.g. (2 << 3) | 0 = 0x10. Values go out
 			// as varints: 300 takes two bytes, 0xAC 0x02. A negative value is sign-extended and
 			// takes ten bytes.
-			ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(gateTotalStar, writer);
 		}
 		int player_Gold = obj.Player_Gold;
 		if (player_Gold != 0)
 		{
-			ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(player_Gold, writer);
 		}
 		int player_HC = obj.Player_HC;
 		if (player_HC != 0)
 		{
-			ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(player_HC, writer);
 		}
 		int player_Strength = obj.Player_Strength;
 		if (player_Strength != 0)
 		{
-			ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(player_Strength, writer);
 		}
 		int player_StrengthSeconds = obj.Player_StrengthSeconds;
 		if (player_StrengthSeconds != 0)
 		{
-			ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(player_StrengthSeconds, writer);
 		}
 		int player_IsRmb = obj.Player_IsRmb;
 		if (player_IsRmb != 0)
 		{
-			ProtoWriter.WriteFieldHeader(7, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(player_IsRmb, writer);
 		}
 		int player_TeachType = obj.Player_TeachType;
 		if (player_TeachType != 0)
 		{
-			ProtoWriter.WriteFieldHeader(8, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(8, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(player_TeachType, writer);
 		}
 		int player_SelectTempId = obj.Player_SelectTempId;
 		if (player_SelectTempId != 0)
 		{
-			ProtoWriter.WriteFieldHeader(9, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(9, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(player_SelectTempId, writer);
 		}
 		int player_FirstRechargeRMB = obj.Player_FirstRechargeRMB;
 		if (player_FirstRechargeRMB != 0)
 		{
-			ProtoWriter.WriteFieldHeader(10, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(10, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(player_FirstRechargeRMB, writer);
 		}
 		int player_AlreadyRechargeRMB = obj.Player_AlreadyRechargeRMB;
 		if (player_AlreadyRechargeRMB != 0)
 		{
-			ProtoWriter.WriteFieldHeader(11, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(11, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(player_AlreadyRechargeRMB, writer);
 		}
 		int player_ResurrectionFreeCD = obj.Player_ResurrectionFreeCD;
 		if (player_ResurrectionFreeCD != 0)
 		{
-			ProtoWriter.WriteFieldHeader(12, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(12, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(player_ResurrectionFreeCD, writer);
 		}
 		int player_LastResurrctionCDUpdateTime = obj.Player_LastResurrctionCDUpdateTime;
 		if (player_LastResurrctionCDUpdateTime != 0)
 		{
-			ProtoWriter.WriteFieldHeader(13, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(13, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(player_LastResurrctionCDUpdateTime, writer);
 		}
 		ProtoWriter.AppendExtensionData(obj, writer);
@@ -482,7 +482,7 @@ public sealed partial class ProtoMsgSerializer : TypeModel
 		// A zero resultCode is not written, so a reader sees it the same as a missing code.
 		if (resultCode != 0)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(resultCode, writer);
 		}
 		string msg = obj.msg;

@@ -3,7 +3,7 @@ using ProtoBuf;
 using ProtoBuf.Meta;
 using ProtoMsg;
 
-public sealed class ProtoMsgSerializer : TypeModel
+public sealed partial class ProtoMsgSerializer : TypeModel
 {
 	/// <summary>
 	/// Writes every known T_Item field in ascending field number order, then any unknown fields

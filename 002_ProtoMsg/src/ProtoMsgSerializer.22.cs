@@ -32,7 +32,7 @@ public sealed partial class ProtoMsgSerializer : TypeModel
 					// Lists are written unpacked, one header per element. A list of 3 ints at
 					// field 2 takes 3 one-byte tags (value 16) plus each varint, and an empty list
 					// writes nothing at all.
-					ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+					ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 					// Int32 varints cost 1 byte for values 0 to 127 and 2 bytes for 300. A
 					// negative value such as -1 costs 10 bytes, because it is sign-extended to 64
 					// bits.
@@ -46,7 +46,7 @@ public sealed partial class ProtoMsgSerializer : TypeModel
 			{
 				foreach (int item in list)
 				{
-					ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+					ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
 					ProtoWriter.WriteInt32(item, writer);
 				}
 			}
@@ -68,7 +68,7 @@ public sealed partial class ProtoMsgSerializer : TypeModel
 			{
 				foreach (int item in list)
 				{
-					ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+					ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
 					ProtoWriter.WriteInt32(item, writer);
 				}
 			}
@@ -119,7 +119,7 @@ public sealed partial class ProtoMsgSerializer : TypeModel
 			{
 				foreach (int item in list)
 				{
-					ProtoWriter.WriteFieldHeader(11, WireType.Varint, writer);
+					ProtoWriter.WriteFieldHeader(11, WireType.Variant, writer);
 					ProtoWriter.WriteInt32(item, writer);
 				}
 			}
@@ -130,7 +130,7 @@ public sealed partial class ProtoMsgSerializer : TypeModel
 			{
 				foreach (int item in list)
 				{
-					ProtoWriter.WriteFieldHeader(12, WireType.Varint, writer);
+					ProtoWriter.WriteFieldHeader(12, WireType.Variant, writer);
 					ProtoWriter.WriteInt32(item, writer);
 				}
 			}
@@ -149,7 +149,7 @@ public sealed partial class ProtoMsgSerializer : TypeModel
 			{
 				foreach (int item in list)
 				{
-					ProtoWriter.WriteFieldHeader(14, WireType.Varint, writer);
+					ProtoWriter.WriteFieldHeader(14, WireType.Variant, writer);
 					ProtoWriter.WriteInt32(item, writer);
 				}
 			}
@@ -204,7 +204,7 @@ public sealed partial class ProtoMsgSerializer : TypeModel
 						// HasSubValue stops at the end of the packed block's length. A block of 0
 						// bytes therefore adds no elements, and EndSubItem then checks that the
 						// whole length was consumed.
-						while (ProtoReader.HasSubValue(WireType.Varint, reader))
+						while (ProtoReader.HasSubValue(WireType.Variant, reader))
 							list.Add(reader.ReadInt32());
 						ProtoReader.EndSubItem(token, reader);
 					}
@@ -233,7 +233,7 @@ public sealed partial class ProtoMsgSerializer : TypeModel
 					if (reader.WireType == WireType.String)
 					{
 						SubItemToken token = ProtoReader.StartSubItem(reader);
-						while (ProtoReader.HasSubValue(WireType.Varint, reader))
+						while (ProtoReader.HasSubValue(WireType.Variant, reader))
 							list.Add(reader.ReadInt32());
 						ProtoReader.EndSubItem(token, reader);
 					}
@@ -276,7 +276,7 @@ public sealed partial class ProtoMsgSerializer : TypeModel
 					if (reader.WireType == WireType.String)
 					{
 						SubItemToken token = ProtoReader.StartSubItem(reader);
-						while (ProtoReader.HasSubValue(WireType.Varint, reader))
+						while (ProtoReader.HasSubValue(WireType.Variant, reader))
 							list.Add(reader.ReadInt32());
 						ProtoReader.EndSubItem(token, reader);
 					}
@@ -346,7 +346,7 @@ public sealed partial class ProtoMsgSerializer : TypeModel
 					if (reader.WireType == WireType.String)
 					{
 						SubItemToken token = ProtoReader.StartSubItem(reader);
-						while (ProtoReader.HasSubValue(WireType.Varint, reader))
+						while (ProtoReader.HasSubValue(WireType.Variant, reader))
 							list.Add(reader.ReadInt32());
 						ProtoReader.EndSubItem(token, reader);
 					}
@@ -371,7 +371,7 @@ public sealed partial class ProtoMsgSerializer : TypeModel
 					if (reader.WireType == WireType.String)
 					{
 						SubItemToken token = ProtoReader.StartSubItem(reader);
-						while (ProtoReader.HasSubValue(WireType.Varint, reader))
+						while (ProtoReader.HasSubValue(WireType.Variant, reader))
 							list.Add(reader.ReadInt32());
 						ProtoReader.EndSubItem(token, reader);
 					}
@@ -405,7 +405,7 @@ public sealed partial class ProtoMsgSerializer : TypeModel
 					if (reader.WireType == WireType.String)
 					{
 						SubItemToken token = ProtoReader.StartSubItem(reader);
-						while (ProtoReader.HasSubValue(WireType.Varint, reader))
+						while (ProtoReader.HasSubValue(WireType.Variant, reader))
 							list.Add(reader.ReadInt32());
 						ProtoReader.EndSubItem(token, reader);
 					}

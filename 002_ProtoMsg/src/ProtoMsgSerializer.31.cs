@@ -13,7 +13,7 @@ public sealed partial class ProtoMsgSerializer : TypeModel {
     /// wire. Inserting or renaming a type shifts every key after it, and every other place that
     /// uses these keys must move with it.
     /// </summary>
-    protected internal override object Deserialize(int key, object value, ProtoReader source) {
+    protected override object Deserialize(int key, object value, ProtoReader source) {
         // The cast on each case is unchecked against the key. If a caller passes a value whose
         // runtime type does not match the key, the cast throws InvalidCastException before any
         // byte is read. A null value casts without error to any of these class types, and it then

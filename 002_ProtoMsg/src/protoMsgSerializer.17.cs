@@ -161,7 +161,7 @@ public sealed partial class ProtoMsgSerializer : global::ProtoBuf.Meta.TypeModel
             param = obj.m_Param;
             if (param != null) {
                 foreach (int val1 in param) {
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(21, global::ProtoBuf.WireType.Varint, dest);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(21, global::ProtoBuf.WireType.Variant, dest);
                     global::ProtoBuf.ProtoWriter.WriteInt32(val1, dest);
                 }
             }
@@ -412,7 +412,7 @@ public sealed partial class ProtoMsgSerializer : global::ProtoBuf.Meta.TypeModel
                             // enclosing message. An empty block adds nothing.
                             global::ProtoBuf.SubItemToken token1 =
                                 global::ProtoBuf.ProtoReader.StartSubItem(source);
-                            while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Varint, source)) {
+                            while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, source)) {
                                 param.Add(source.ReadInt32());
                             }
                             global::ProtoBuf.ProtoReader.EndSubItem(token1, source);
@@ -567,7 +567,7 @@ public sealed partial class ProtoMsgSerializer : global::ProtoBuf.Meta.TypeModel
             hardGate = obj.m_HardGate;
             if (hardGate != null) {
                 foreach (int val3 in hardGate) {
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, dest);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
                     global::ProtoBuf.ProtoWriter.WriteInt32(val3, dest);
                 }
             }
@@ -576,7 +576,7 @@ public sealed partial class ProtoMsgSerializer : global::ProtoBuf.Meta.TypeModel
             hardUnlockStar = obj.m_HardUnlockStar;
             if (hardUnlockStar != null) {
                 foreach (int val3 in hardUnlockStar) {
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, dest);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
                     global::ProtoBuf.ProtoWriter.WriteInt32(val3, dest);
                 }
             }
@@ -585,7 +585,7 @@ public sealed partial class ProtoMsgSerializer : global::ProtoBuf.Meta.TypeModel
             masterGate = obj.m_MasterGate;
             if (masterGate != null) {
                 foreach (int val3 in masterGate) {
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Varint, dest);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, dest);
                     global::ProtoBuf.ProtoWriter.WriteInt32(val3, dest);
                 }
             }
@@ -594,7 +594,7 @@ public sealed partial class ProtoMsgSerializer : global::ProtoBuf.Meta.TypeModel
             masterUnlockStar = obj.m_MasterUnlockStar;
             if (masterUnlockStar != null) {
                 foreach (int val3 in masterUnlockStar) {
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Varint, dest);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, dest);
                     global::ProtoBuf.ProtoWriter.WriteInt32(val3, dest);
                 }
             }
@@ -613,7 +613,7 @@ public sealed partial class ProtoMsgSerializer : global::ProtoBuf.Meta.TypeModel
             normalGate = obj.m_NormalGate;
             if (normalGate != null) {
                 foreach (int val3 in normalGate) {
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Varint, dest);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Variant, dest);
                     global::ProtoBuf.ProtoWriter.WriteInt32(val3, dest);
                 }
             }
@@ -622,7 +622,7 @@ public sealed partial class ProtoMsgSerializer : global::ProtoBuf.Meta.TypeModel
             normalUnlockStar = obj.m_NormalUnlockStar;
             if (normalUnlockStar != null) {
                 foreach (int val3 in normalUnlockStar) {
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Varint, dest);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Variant, dest);
                     global::ProtoBuf.ProtoWriter.WriteInt32(val3, dest);
                 }
             }
@@ -692,7 +692,7 @@ public sealed partial class ProtoMsgSerializer : global::ProtoBuf.Meta.TypeModel
                             // control back to the outer message.
                             global::ProtoBuf.SubItemToken token1 =
                                 global::ProtoBuf.ProtoReader.StartSubItem(source);
-                            while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Varint, source)) {
+                            while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, source)) {
                                 hardGate.Add(source.ReadInt32());
                             }
                             global::ProtoBuf.ProtoReader.EndSubItem(token1, source);
@@ -718,7 +718,7 @@ public sealed partial class ProtoMsgSerializer : global::ProtoBuf.Meta.TypeModel
                         } else {
                             global::ProtoBuf.SubItemToken token2 =
                                 global::ProtoBuf.ProtoReader.StartSubItem(source);
-                            while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Varint, source)) {
+                            while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, source)) {
                                 hardUnlockStar.Add(source.ReadInt32());
                             }
                             global::ProtoBuf.ProtoReader.EndSubItem(token2, source);
@@ -743,7 +743,7 @@ public sealed partial class ProtoMsgSerializer : global::ProtoBuf.Meta.TypeModel
                         } else {
                             global::ProtoBuf.SubItemToken token1 =
                                 global::ProtoBuf.ProtoReader.StartSubItem(source);
-                            while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Varint, source)) {
+                            while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, source)) {
                                 masterGate.Add(source.ReadInt32());
                             }
                             global::ProtoBuf.ProtoReader.EndSubItem(token1, source);
@@ -769,7 +769,7 @@ public sealed partial class ProtoMsgSerializer : global::ProtoBuf.Meta.TypeModel
                         } else {
                             global::ProtoBuf.SubItemToken token2 =
                                 global::ProtoBuf.ProtoReader.StartSubItem(source);
-                            while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Varint, source)) {
+                            while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, source)) {
                                 masterUnlockStar.Add(source.ReadInt32());
                             }
                             global::ProtoBuf.ProtoReader.EndSubItem(token2, source);
@@ -803,7 +803,7 @@ public sealed partial class ProtoMsgSerializer : global::ProtoBuf.Meta.TypeModel
                         } else {
                             global::ProtoBuf.SubItemToken token1 =
                                 global::ProtoBuf.ProtoReader.StartSubItem(source);
-                            while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Varint, source)) {
+                            while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, source)) {
                                 normalGate.Add(source.ReadInt32());
                             }
                             global::ProtoBuf.ProtoReader.EndSubItem(token1, source);
@@ -829,7 +829,7 @@ public sealed partial class ProtoMsgSerializer : global::ProtoBuf.Meta.TypeModel
                         } else {
                             global::ProtoBuf.SubItemToken token2 =
                                 global::ProtoBuf.ProtoReader.StartSubItem(source);
-                            while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Varint, source)) {
+                            while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, source)) {
                                 normalUnlockStar.Add(source.ReadInt32());
                             }
                             global::ProtoBuf.ProtoReader.EndSubItem(token2, source);

@@ -13,22 +13,22 @@ public sealed partial class ProtoMsgSerializer : TypeModel {
 		if(id != default(int)) {
 			// The field header is one byte here: (1 << 3) | 0 = 8, so an id of 5 goes out as 0x08
 			// 0x05. A negative value is sign-extended and takes ten bytes.
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(id, writer);
 		}
 		int level = obj.Level;
 		if(level != default(int)) {
-			ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(level, writer);
 		}
 		int exp = obj.Exp;
 		if(exp != default(int)) {
-			ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(exp, writer);
 		}
 		int isbuy = obj.isbuy;
 		if(isbuy != default(int)) {
-			ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(isbuy, writer);
 		}
 		List<ProtoMsg.ItemBookInfo_> equPassiveSkill = obj.EquPassiveSkill;
@@ -69,32 +69,32 @@ public sealed partial class ProtoMsgSerializer : TypeModel {
 		}
 		int qinggong = obj.SkillAttrPlus_QINGGONG;
 		if(qinggong != default(int)) {
-			ProtoWriter.WriteFieldHeader(8, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(8, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(qinggong, writer);
 		}
 		int jiqiao = obj.SkillAttrPlus_JIQIAO;
 		if(jiqiao != default(int)) {
-			ProtoWriter.WriteFieldHeader(9, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(9, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(jiqiao, writer);
 		}
 		int liliang = obj.SkillAttrPlus_LILIANG;
 		if(liliang != default(int)) {
-			ProtoWriter.WriteFieldHeader(10, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(10, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(liliang, writer);
 		}
 		int yinggong = obj.SkillAttrPlus_YINGGONG;
 		if(yinggong != default(int)) {
-			ProtoWriter.WriteFieldHeader(11, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(11, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(yinggong, writer);
 		}
 		int fajin = obj.SkillAttrPlus_FAJIN;
 		if(fajin != default(int)) {
-			ProtoWriter.WriteFieldHeader(12, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(12, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(fajin, writer);
 		}
 		int neigong = obj.SkillAttrPlus_NEIGONG;
 		if(neigong != default(int)) {
-			ProtoWriter.WriteFieldHeader(13, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(13, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(neigong, writer);
 		}
 		List<ProtoMsg.SlotInfo_> initiativeSlot = obj.InitiativeSlot;
@@ -320,7 +320,7 @@ public sealed partial class ProtoMsgSerializer : TypeModel {
 		if(obj.GetType() != typeof(ProtoMsg.CharactersInfoSend)) TypeModel.ThrowUnexpectedSubtype(typeof(ProtoMsg.CharactersInfoSend), obj.GetType());
 		int id = obj.Id;
 		if(id != default(int)) {
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(id, writer);
 		}
 		ProtoWriter.AppendExtensionData(obj, writer);
@@ -364,19 +364,19 @@ public sealed partial class ProtoMsgSerializer : TypeModel {
 		if(obj.GetType() != typeof(ProtoMsg.CommodityCD_)) TypeModel.ThrowUnexpectedSubtype(typeof(ProtoMsg.CommodityCD_), obj.GetType());
 		int id = obj.id;
 		if(id != default(int)) {
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(id, writer);
 		}
 		int leftCD = obj.leftCD;
 		if(leftCD != default(int)) {
-			ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(leftCD, writer);
 		}
 		// lastUpdateTime is held as int32, so it is carried exactly as stored with no widening. A
 		// value of -1 would cost ten bytes on the wire.
 		int lastUpdateTime = obj.lastUpdateTime;
 		if(lastUpdateTime != default(int)) {
-			ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(lastUpdateTime, writer);
 		}
 		ProtoWriter.AppendExtensionData(obj, writer);

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 
-namespace ProtoMsg {
   public sealed partial class ProtoMsgSerializer : ProtoBuf.Meta.TypeModel {
     /// <summary>
     /// Reads a T_UnitTemplate field by field until ReadFieldHeader returns 0, which marks the end
@@ -796,4 +795,3 @@ namespace ProtoMsg {
       ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
     }
   }
-}

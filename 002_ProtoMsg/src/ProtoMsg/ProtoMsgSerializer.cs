@@ -3,8 +3,6 @@ using ProtoBuf;
 using ProtoBuf.Meta;
 
 #pragma warning disable CS1591, CS0612, CS3021, IDE1006
-namespace ProtoMsg
-{
 
     public sealed partial class ProtoMsgSerializer : ProtoBuf.Meta.TypeModel
     {
@@ -566,5 +564,4 @@ namespace ProtoMsg
             return instance;
         }
     }
-}
 #pragma warning restore CS1591, CS0612, CS3021, IDE1006

@@ -3377,7 +3377,7 @@ public partial class Actor : MonoBehaviour
     /// higher priority replaces the old one, an equal priority refreshes if the table allows, and
     /// anything else is rejected.
     /// </summary>
-    public Buffer AddBuffer(int bufferId, int layerNum, GameObject Sender, ActorData actorData) {
+    public Buffer AddBuffer(int bufferId, int layerNum, GameObject Sender, ActorData actorData = null) {
         if (ReadyToDie) {
             return null;
         }
@@ -3477,7 +3477,7 @@ public partial class Actor : MonoBehaviour
     /// Removes layers from every buffer of the group; those left at zero layers are destroyed and
     /// removed after the loop so the list is not changed while it is walked.
     /// </summary>
-    public void RemoveBufferWithGroupId(int GroupId, int removeNum) {
+    public void RemoveBufferWithGroupId(int GroupId, int removeNum = 0) {
         List<Buffer> removeList = new List<Buffer>();
         for (int i = 0; i < m_buffList.Count; i++) {
             Buffer buffer = m_buffList[i];
@@ -4149,7 +4149,7 @@ public partial class Actor : MonoBehaviour
     }
        
 
-    public static float GetBaseAttributeValue(ActorAttribute type, int unitTemplateId, int level, int unitType, bool isPlayer) {
+    public static float GetBaseAttributeValue(ActorAttribute type, int unitTemplateId, int level, int unitType = 0, bool isPlayer = true) {
         Tab_UnitTemplate unitTemp = TableManager.GetUnitTemplateByID(unitTemplateId);
         Tab_PowerLevelData levelTemp = TableManager.GetPowerLevelDataByID(level);
 

@@ -1917,7 +1917,7 @@ public class AiManager : MonoBehaviour
     public AiConditionData.ConditionResultType CheckDistanceFromTarget(float distmin, float distmax, AiConditionData.TargetType type)
     {
         Actor target = null;
-        if (type == AiConditionData.TargetType.Target)
+        if (type == AiConditionData.TargetType.CurrentTarget)
         {
             target = CUR_TARGET;
         }

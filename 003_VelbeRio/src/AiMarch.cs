@@ -76,7 +76,7 @@ public class AiMarch : AiBehaviour
         // does the interval start.
         if(manager.DetectTimer == 0 && manager.CheckHasAvailableSkillViaStategy(SkillAiData.StategyType.HighestPriority))
         {
-            if(manager.m_actor.UseSkill(manager.ChooseFirstAvailableHighestPrioritySkill()) == SkillManager.UseSkillResult.SKILL_USE_OK)
+            if(manager.m_actor.UseSkill(manager.ChooseFirstAvailableHighestPrioritySkill(), manager.CurrentSkillTarget) == SkillManager.UseSkillResult.SKILL_USE_OK)
 	        {
 		        manager.DetectTimer = m_highestPrioritySkillDetectInteval;
 	        }

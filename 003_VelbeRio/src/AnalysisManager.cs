@@ -1,8 +1,5 @@
 using UnityEngine;
-using AL;
 using System;
-using TalkingDataEssential;
-using TalkingDataADTracking;
 
 
 public class AnalysisManager : MonoBehaviour

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using VelbeRio.Config.Logic;
 using VelbeRio.Table;
 
 /// <summary>

@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
-using assistant;
 
 /// <summary>
 /// Singleton audio player that survives scene loads. Every list is static, so all instances share

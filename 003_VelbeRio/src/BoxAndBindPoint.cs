@@ -10,7 +10,8 @@ public class BoxAndBindPoint
     public enum TYPE
     {
         BOX,
-        POINT
+        POINT,
+        WEAPONBOX
     }
 
     public TYPE type;

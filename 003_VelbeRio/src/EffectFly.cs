@@ -1,5 +1,4 @@
 using UnityEngine;
-using ResGetMgr;
 
 /// <summary>
 /// 该类会对绑定的对象应用相对应的运动

@@ -1,6 +1,5 @@
 using System.Security.Cryptography;
 using UnityEngine;
-using XmlAsset;
 using VelbeRio.Updater;
 
 /// <summary>

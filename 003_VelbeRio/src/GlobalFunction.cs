@@ -4,7 +4,6 @@ using VelbeRio.Table;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using miraren.Utils;
 
 public static class GlobalFunction
 {
@@ -1733,7 +1732,7 @@ public static class GlobalFunction
     {
         if (actor && actor.m_animationViewer != null)
         {
-            for (int i = 0; i < actor.m_animationViewer.BoxAndPointList.Length; i++)
+            for (int i = 0; i < actor.m_animationViewer.BoxAndPointList.Count; i++)
             {
                 BoxAndBindPoint item = actor.m_animationViewer.BoxAndPointList[i];
                 if (item.go != null)

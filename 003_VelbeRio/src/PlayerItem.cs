@@ -295,8 +295,8 @@ public partial class PlayerItem
             Tab_SkillDekaron tsd = TableManager.GetSkillDekaronByID(ibi.itemInfo.itemData.Dekaron);
             ibi.itemInfo.isDekaron = true;
             ItemInfo it = ibi.itemInfo;
-            // Init replaces the row with the next level, count 1, unlocked; isDekaron was set just
-            // before, so it is assumed Init keeps that flag.
+            // Init replaces the row with the next level, count 1, unlocked, and clears isDekaron,
+            // so a later level with its own breakthrough needs that breakthrough again.
             it.Init(it.itemData.NextLvItem, 1, true);
             ibi.itemInfo = it;
             ibi.itemId = it.itemId;

@@ -44,7 +44,7 @@ public class ItemInfo
 
 	public Tab_Item itemData;
 
-	public void Init(int itemId, int num, bool isUnlock, bool isDekaron)
+	public void Init(int itemId, int num, bool isUnlock, bool isDekaron = false)
 	{
 		this.itemId = itemId;
 		this.num = num;

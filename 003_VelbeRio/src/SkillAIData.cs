@@ -41,6 +41,8 @@ public class SkillAiData
         Number,
     }
 
+    public const int MAX_TYPE_NUM = (int)StategyType.Number;
+
     public int m_ID;
     public StategyType m_stategy;
     public int m_stategyParam;

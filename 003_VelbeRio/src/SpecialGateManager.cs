@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
 using VelbeRio.Table;
-using XmlAsset;
 using ProtoMsg;
 
 public partial class SpecialGateManager : MonoBehaviour

@@ -1,5 +1,7 @@
 using System.IO;
 using System.Resources;
+namespace VelbeRio.Table
+{
 /// <summary>
 ///  读取自定义配置格式的异常时抛出的异常类
 ///  功能：可以像读取Xml格式档案一样，如果档案格式有读取上的问题，就会抛出这个自定义异常
@@ -14,4 +16,5 @@ public sealed class TableException : IOException {
 			string message = string.Format(fort,args);
 			return new TableException(message);
 		}
+}
 }

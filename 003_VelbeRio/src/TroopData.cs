@@ -1,7 +1,6 @@
 using System.Collections.Generic;
-using RO;
 using ProtoBuf;
-using DataTables;
+using static DataTables;
 using UnityEngine;
 using VelbeRio.Table;
 

@@ -1,8 +1,7 @@
 using System;
 using System.Collections.Generic;
-using RO;
 using ProtoBuf;
-using DataTables;
+using static DataTables;
 using VelbeRio.Table;
 using UnityEngine;
 

@@ -1747,6 +1747,6 @@ public class UIChooseLevel : UIControl
     {
         PlayAudioButton();
         if (wup.intParam > 0)
-            GlobalFunction.GetUIManager().SetUIActive(UIType.Common_Item_Info, wup.intParam, (int)Global.ClickPosition.MidleCenter, false, true);
+            GlobalFunction.GetUIManager().SetUIActive((int)Global.ClickPosition.MidleCenter, wup.intParam, UIType.Common_Item_Info, false, true);
     }
 }

@@ -6,6 +6,11 @@ public class UIDialogue : UIControl
 {
     public static UIDialogue Active;
 
+    public enum ViewState
+    {
+        Normal,
+    }
+
     int confirmFunctionId;
     public Text dialogName;
     public Text dialogNPCName;

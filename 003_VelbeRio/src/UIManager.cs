@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using VelbeRio.TabModel;
 using VelbeRio.Table;
 
 /// <summary>
@@ -99,6 +98,16 @@ public class UIManager : MonoBehaviour
     {
         // The shorter overload passes 0 for fhId and dbIndex.
         SetUIActive(0, 0, id, closeOthers, isNeedInitData);
+    }
+
+    public void SetUIActive(int id, bool closeOthers)
+    {
+        SetUIActive(id, closeOthers, true);
+    }
+
+    public void SetUIActive(int id, int dbIndex, int fhId)
+    {
+        SetUIActive(fhId, dbIndex, id, false, true);
     }
 
     public void ReleaseMemory()

@@ -60,7 +60,7 @@ public class UISettlement : UIControl
                     }
                 case Gate.GateState.Success:
                     {
-                        if (Gate.Active.GetMode() == Global.GateMode.normal)
+                        if (Gate.Active.GetMode() == Global.GateMode.Normal)
                         {
                             ShowNormalSuccessPanel();
                             CheckTeach();

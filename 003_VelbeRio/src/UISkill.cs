@@ -1,11 +1,10 @@
 using UnityEngine;
 using VelbeRio.Table;
-using VelbeRio.DataStructure;
 using UnityEngine.UI;
 using System.Collections.Generic;
 using System.Text;
 using System;
-using DataTables;
+using static DataTables;
 
 public class UISkill : UIControl
 {

@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using VelbeRio.TabModel;
 
 /// <summary>
 /// Loading overlay that persists across scenes. It shows first, then the LoadingScene loads, and

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
-using RO;
 using ProtoBuf;
-using DataTables;
+using static DataTables;
 
 // 玩家士兵种类(骑兵)
 public class Unit

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Actor;
+using static Actor;
 
 namespace VelbeRio.Table
 {
@@ -452,8 +452,8 @@ public class Tab_Item
 	}
 	/// <summary>
 	/// Each cell is read as "attributeId|value" with integer parts. Cells of length 2 or less count
-	/// as empty and are skipped, so an unused slot adds no entry. Attributes from CRIT through
-	/// DOWN_CD (by enum number) are stored as value / 100. For example, "x|1500" with x in that
+	/// as empty and are skipped, so an unused slot adds no entry. Attributes from CRITICAL through
+	/// CD_REDUCTION (by enum number) are stored as value / 100. For example, "x|1500" with x in that
 	/// range gives 15.0, and outside it gives 1500.0.
 	/// </summary>
 	private static void InitPasstiveSkillParams(Tab_Item ti, string[] src)
@@ -472,7 +472,7 @@ public class Tab_Item
 				// int.Parse rejects a decimal part, so table values must be whole numbers.
 				// Fractions come only from the /100 scaling.
 				float value = int.Parse(stemp[1]);
-				if ((int)att.attID >= (int)ActorAttribute.CRIT && (int)att.attID <= (int)ActorAttribute.DOWN_CD )
+				if ((int)att.attID >= (int)ActorAttribute.CRITICAL && (int)att.attID <= (int)ActorAttribute.CD_REDUCTION )
 				{
 					value /= 100.0f;
 				}

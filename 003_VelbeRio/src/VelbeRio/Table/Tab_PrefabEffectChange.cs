@@ -142,7 +142,7 @@ namespace VelbeRio.Table
 
         public static bool LoadTable(Dictionary<int, object> _tab)
         {
-            if (!TableManager.ReaderPList(GetInstanceFile(), new TableManager.SerializableTable(Tab_PrefabEffectChange.SerializableTable), _tab))
+            if (!TableManager.ReaderPList(GetInstanceFile(), new SerializableTable(Tab_PrefabEffectChange.SerializableTable), _tab))
             {
                 throw TableException.ErrorReader("Load File{0} Fail!!!", new object[] { GetInstanceFile() });
             }

@@ -4,7 +4,6 @@ using System.Collections;
 using System.IO;
 using UnityEngine;
 using System.Runtime.Serialization.Formatters.Binary;
-using TabTool;
 using ProtoMsg;
 
 namespace VelbeRio.Table

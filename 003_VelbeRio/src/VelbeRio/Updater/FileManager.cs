@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using UnityEngine;
 using VelbeRio.Updater;
-using XmlAsset;
 
 namespace  VelbeRio.Updater
 {

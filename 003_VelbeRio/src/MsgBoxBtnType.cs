@@ -1,0 +1,8 @@
+/// <summary>
+/// 网络消息框按钮
+/// </summary>
+public enum MsgBoxBtnType
+{
+    quit,
+    reConnect,
+}

@@ -1,0 +1,9 @@
+/// <summary>
+/// 物体显示的平台
+/// </summary>
+public enum ShowPlatformType
+{
+    NONE,
+    ANDROID,
+    IOS,
+}

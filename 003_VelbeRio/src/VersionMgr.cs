@@ -1,0 +1,199 @@
+using UnityEngine;
+using System.Collections;
+using System.IO;
+using System.Text;
+using VelbeRio.Updater;
+
+namespace VersionTool
+{
+    /// <summary>
+    /// 热更新：没有配置更新地址时直接结束；有更新地址时通过FileManager检查版本、下载有变化的文件，
+    /// 进度记在secProgressLength（0-100），结束后调用doOne。
+    /// </summary>
+    public class VersionMgr : MonoBehaviour
+    {
+        public delegate void VersionOverHandler();
+        //更新结束的回调
+        public static VersionOverHandler doOne;
+        public static VersionMgr inst;
+        //热更新地址根（file:// 或 http://，同AssetBundleManager.SetUrlRoot），为空时不检查更新
+        public static string UpdateUrl = null;
+
+        //更新地址后加的查询串，防止取到缓存
+        static string randomNum = string.Empty;
+        static StringBuilder versionLog = new StringBuilder();
+        static StringBuilder versionBug = new StringBuilder();
+
+        //更新信息同时显示到ShowBugMgr
+        public bool showBug = false;
+        //更新进度 0-100
+        public int secProgressLength = 0;
+
+        bool m_isUpdating = false;
+        bool m_isDownloading = false;
+
+        public static void SetRandomNum(string num)
+        {
+            randomNum = num ?? string.Empty;
+        }
+
+        public static string GetVersion()
+        {
+            return VersionNumber.VersionNumberToString(VersionNumber.s_versionNumber);
+        }
+
+        public static string GetVersionLog()
+        {
+            return versionLog.ToString();
+        }
+
+        public static string GetVersionBug()
+        {
+            return versionBug.ToString();
+        }
+
+        public void InitVersion()
+        {
+            if (m_isUpdating)
+            {
+                return;
+            }
+            m_isUpdating = true;
+            StartCoroutine(UpdateVersion());
+        }
+
+        /// <summary>
+        /// 清除下载缓存的更新文件
+        /// </summary>
+        public void ClearVersion()
+        {
+            Caching.CleanCache();
+            if (Directory.Exists(Application.persistentDataPath))
+            {
+                FileManager.DeletAllTypeFile(Application.persistentDataPath, "*.txt");
+            }
+            AddLog("clear version files");
+        }
+
+        IEnumerator UpdateVersion()
+        {
+            secProgressLength = 0;
+            versionLog.Length = 0;
+            versionBug.Length = 0;
+            VersionNumber.s_versionNumber = FingerprintJson.LoadVersion(FileManager.GetFileString(UpdaterDefine.FingerprintFileName));
+            AddLog("local version " + GetVersion());
+
+            if (string.IsNullOrEmpty(UpdateUrl))
+            {
+                if (!ClientMgr.IsLocalRes)
+                {
+                    AddBug("no update url, resources stay as they are");
+                }
+                yield return null;
+                Finish();
+                yield break;
+            }
+
+            AssetBundleManager.SetUrlRoot(UpdateUrl);
+            bool reachable = false;
+            for (int i = 0; i < UpdaterDefine.TryTimes && !reachable; i++)
+            {
+                string url = UpdateUrl.TrimEnd('/') + "/" + Path.GetFileNameWithoutExtension(UpdaterDefine.VersionNumberFileName) + ".unity3d" + randomNum;
+                WWW www = new WWW(url);
+                yield return www;
+                reachable = string.IsNullOrEmpty(www.error);
+                if (!reachable)
+                {
+                    AddBug("update url not reachable: " + url + " " + www.error);
+                }
+            }
+            secProgressLength = 10;
+
+            if (reachable)
+            {
+                CheckResult checkResult = CheckResult.Error;
+                yield return StartCoroutine(FileManager.Inst.NeedUpdate(r => checkResult = r));
+                AddLog("check version: " + checkResult);
+                secProgressLength = 30;
+                bool updated = false;
+                if (checkResult == CheckResult.NeedUpdate)
+                {
+                    UpdateResult updateResult = UpdateResult.Error;
+                    m_isDownloading = true;
+                    StartCoroutine(TrackDownload());
+                    yield return StartCoroutine(FileManager.Inst.DoUpdate(r => updateResult = r));
+                    m_isDownloading = false;
+                    AddLog("update: " + updateResult);
+                    updated = updateResult == UpdateResult.Done || updateResult == UpdateResult.DoneNoFile;
+                    if (updateResult == UpdateResult.NeedUpdate)
+                    {
+                        AddBug("a new application is needed: " + FileManager.Inst.currentVersionNumber.upgradeUrl);
+                    }
+                    else if (updateResult == UpdateResult.Error)
+                    {
+                        AddBug("update failed, local resources are used");
+                    }
+                }
+                else if (checkResult == CheckResult.Error)
+                {
+                    AddBug("version check failed, local resources are used");
+                }
+                //更新完成后，本地版本即服务器版本
+                if (updated && FileManager.Inst.currentVersionNumber != null)
+                {
+                    VersionNumber.s_versionNumber = FileManager.Inst.currentVersionNumber;
+                }
+            }
+            Finish();
+        }
+
+        //下载无效文件时，按剩余文件数计算进度 30-100
+        IEnumerator TrackDownload()
+        {
+            int total = 0;
+            while (m_isDownloading)
+            {
+                int left = FileManager.Inst.invalidFiles.Count;
+                if (left > total)
+                {
+                    total = left;
+                }
+                if (total > 0)
+                {
+                    secProgressLength = 30 + 70 * (total - left) / total;
+                }
+                yield return null;
+            }
+        }
+
+        void Finish()
+        {
+            secProgressLength = 100;
+            m_isUpdating = false;
+            AddLog("version " + GetVersion());
+            if (doOne != null)
+            {
+                doOne();
+            }
+        }
+
+        void AddLog(string text)
+        {
+            versionLog.AppendLine(text);
+            if (showBug && ShowBugMgr.inst != null)
+            {
+                ShowBugMgr.inst.ShowBug(text);
+            }
+        }
+
+        void AddBug(string text)
+        {
+            versionBug.AppendLine(text);
+            Debug.LogWarning(text);
+            if (showBug && ShowBugMgr.inst != null)
+            {
+                ShowBugMgr.inst.ShowBug(text);
+            }
+        }
+    }
+}

@@ -6,6 +6,11 @@ public class NetTestMgr : MonoBehaviour
     
     public static NetTestMgr inst;
     
+    void Awake()
+    {
+        inst = this;
+    }
+
     public void SendedMsg(string str)
     {
     }

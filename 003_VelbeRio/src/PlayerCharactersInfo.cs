@@ -72,6 +72,7 @@ public class PlayerCharactersInfo
                 if (pu.BuyingStatus == 1) { Saveisbuy(i, true); }
                 else { Saveisbuy(i, false); }
             }
+            value = GetExpLevel(key, 0);
         }
         if (value == 1)
         {

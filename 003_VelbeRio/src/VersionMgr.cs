@@ -8,7 +8,7 @@ namespace VersionTool
 {
     /// <summary>
     /// 热更新：没有配置更新地址时直接结束；有更新地址时通过FileManager检查版本、下载有变化的文件，
-    /// 进度记在secProgressLength（0-100），结束后调用doOne。
+    /// 进度写到VersionProgress的TextMesh（0-100），结束后调用doOne。
     /// </summary>
     public class VersionMgr : MonoBehaviour
     {
@@ -26,8 +26,10 @@ namespace VersionTool
 
         //更新信息同时显示到ShowBugMgr
         public bool showBug = false;
-        //更新进度 0-100
-        public int secProgressLength = 0;
+        //当前一段下载的长度（字节），VersionProgress按它播放这一段的进度
+        public int secProgressLength = 1;
+        //VersionProgress所在物体上的TextMesh，写总进度0-100，"100"为完成
+        TextMesh progressText;
 
         bool m_isUpdating = false;
         bool m_isDownloading = false;
@@ -77,9 +79,11 @@ namespace VersionTool
 
         IEnumerator UpdateVersion()
         {
-            secProgressLength = 0;
             versionLog.Length = 0;
             versionBug.Length = 0;
+            SetProgress(0);
+            //程序的大版本与下载的指纹不同时（装了新程序），删除以前下载的文件
+            FileManager.ProcessAssetBundleInit();
             VersionNumber.s_versionNumber = FingerprintJson.LoadVersion(FileManager.GetFileString(UpdaterDefine.FingerprintFileName));
             AddLog("local version " + GetVersion());
 
@@ -102,19 +106,25 @@ namespace VersionTool
                 WWW www = new WWW(url);
                 yield return www;
                 reachable = string.IsNullOrEmpty(www.error);
+                secProgressLength = Mathf.Max(1, www.bytes.Length);
                 if (!reachable)
                 {
                     AddBug("update url not reachable: " + url + " " + www.error);
                 }
             }
-            secProgressLength = 10;
+            SetProgress(10);
 
             if (reachable)
             {
                 CheckResult checkResult = CheckResult.Error;
                 yield return StartCoroutine(FileManager.Inst.NeedUpdate(r => checkResult = r));
+                //NeedUpdate只比较大版本和本地文件，服务器上内容版本不同时也要更新
+                if (checkResult == CheckResult.VersionOK && VersionNumber.NeedUpdateTable(FileManager.Inst.currentVersionNumber, Fingerprint.s_fingerprint.versionNumber))
+                {
+                    checkResult = CheckResult.NeedUpdate;
+                }
                 AddLog("check version: " + checkResult);
-                secProgressLength = 30;
+                SetProgress(30);
                 bool updated = false;
                 if (checkResult == CheckResult.NeedUpdate)
                 {
@@ -160,15 +170,28 @@ namespace VersionTool
                 }
                 if (total > 0)
                 {
-                    secProgressLength = 30 + 70 * (total - left) / total;
+                    SetProgress(30 + 70 * (total - left) / total);
                 }
                 yield return null;
             }
         }
 
+        void SetProgress(int progress)
+        {
+            if (progressText == null)
+            {
+                GameObject go = GameObject.Find("VersionProgress");
+                progressText = go != null ? go.GetComponent<TextMesh>() : null;
+            }
+            if (progressText != null)
+            {
+                progressText.text = progress.ToString();
+            }
+        }
+
         void Finish()
         {
-            secProgressLength = 100;
+            SetProgress(100);
             m_isUpdating = false;
             AddLog("version " + GetVersion());
             if (doOne != null)

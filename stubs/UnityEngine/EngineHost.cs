@@ -16,6 +16,24 @@ namespace UnityEngine
 
 		public static string LoadedSceneName => Scenes.LoadedName;
 
+		/// <summary>Inspector values the host sets on scene objects, (component type, field) → value.</summary>
+		internal static readonly Dictionary<(string Type, string Field), object> SceneFields = new Dictionary<(string, string), object>();
+
+		/// <summary>Sets a field of every component of that type built from a scene file from now on, before its
+		/// Awake, as an inspector value would be (a null value stops it). Kept until set again or the process
+		/// ends; Start does not clear it.</summary>
+		public static void SetSceneField(string componentType, string field, object value)
+		{
+			if (value == null)
+			{
+				SceneFields.Remove((componentType, field));
+			}
+			else
+			{
+				SceneFields[(componentType, field)] = value;
+			}
+		}
+
 		/// <summary>Resets every engine-side static (objects, scene, time, input, random seed, PlayerPrefs from
 		/// &lt;persistentDataPath&gt;/PlayerPrefs.json, quit flag), then loads the first scene at once.</summary>
 		public static void Start(string resourcesRoot, string scenesRoot, string persistentDataPath, int seed, string firstScene)

@@ -79,6 +79,11 @@ namespace  VelbeRio.Updater
             string _fileString = null;
             string path = Path.Combine(Path.GetDirectoryName(_file), Path.GetFileNameWithoutExtension(_file));
             path = path.Replace("\\", "/");
+            string cachePath = Path.Combine(Application.persistentDataPath, path + ".txt");
+            if (!forceInnerFile && File.Exists(cachePath))
+            {
+                return File.ReadAllText(cachePath);
+            }
             TextAsset ta = Resources.Load(path) as TextAsset;
             if (ta != null)
             {

@@ -1,0 +1,67 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Threading.Tasks;
+using UnityEngine;
+
+// Runs the player stand-in (Player.dll beside the tests, with Resources/ and Scenes/) as a child process:
+// the engine and the game keep process-wide statics, so each run gets a process of its own.
+static class PlayerRun
+{
+	static readonly string BaseDir = AppContext.BaseDirectory;
+
+	/// <summary>A fresh, empty data folder (persistentDataPath) under the temp folder.</summary>
+	public static string NewDataDir()
+	{
+		string dir = Path.Combine(Path.GetTempPath(), "VelbeRioPlayer_" + Guid.NewGuid().ToString("N"));
+		Directory.CreateDirectory(dir);
+		return dir;
+	}
+
+	/// <summary>Types the commands into the player (seed 1) on that data folder; its standard output.</summary>
+	public static string Run(string dataDir, params string[] commands)
+	{
+		string script = Path.Combine(dataDir, "script.txt");
+		File.WriteAllLines(script, commands);
+		ProcessStartInfo start = new ProcessStartInfo(Environment.GetEnvironmentVariable("DOTNET_HOST_PATH") ?? "dotnet")
+		{
+			RedirectStandardOutput = true,
+			RedirectStandardError = true,
+			UseShellExecute = false,
+		};
+		foreach (string arg in new[] { Path.Combine(BaseDir, "Player.dll"), "--data", dataDir, "--seed", "1", "--script", script })
+		{
+			start.ArgumentList.Add(arg);
+		}
+		using Process player = Process.Start(start);
+		Task<string> error = player.StandardError.ReadToEndAsync();
+		string output = player.StandardOutput.ReadToEnd();
+		if (!player.WaitForExit(120000))
+		{
+			player.Kill(true);
+			throw new TimeoutException("the player did not end:\n" + output);
+		}
+		if (player.ExitCode != 0)
+		{
+			throw new InvalidOperationException("the player ended with " + player.ExitCode + ":\n" + output + error.Result);
+		}
+		return output;
+	}
+
+	/// <summary>Saves a profile through the game's own calls: the engine started on the data folder with no
+	/// scene, save runs, PlayerPrefs written on quit.</summary>
+	public static void MakeProfile(string dataDir, Action save)
+	{
+		EngineHost.Start(Path.Combine(BaseDir, "Resources"), Path.Combine(BaseDir, "Scenes"), dataDir, 1, null);
+		save();
+		EngineHost.Quit();
+	}
+
+	/// <summary>One PlayerPrefs value of that data folder, decrypted by the game's own WalnutTools.</summary>
+	public static string ReadPref(string dataDir, string key)
+	{
+		EngineHost.Start(Path.Combine(BaseDir, "Resources"), Path.Combine(BaseDir, "Scenes"), dataDir, 1, null);
+		string value = PlayerPrefs.GetString(key, string.Empty);
+		return value.Length == 0 ? value : WalnutTools.DeCodeString(value);
+	}
+}

@@ -13,6 +13,7 @@ public class HttpMgr : MonoBehaviour
    
     public static string httpURL;
     public static string baseURL;
+    public static string serverURL;                                         //服务器地址（如 http://127.0.0.1:9090/），设置后替换下面固定地址的 host:port
     
     private string netkey = "YOUR_NET_KEY";
     
@@ -33,7 +34,10 @@ public class HttpMgr : MonoBehaviour
             httpURL = "http://192.168.1.106:9090/ipman/data.do?" ;
             baseURL ="http://192.168.1.106:9090/ipman/";
         }
-        
+        if (!string.IsNullOrEmpty(serverURL))
+        {
+            baseURL = serverURL.TrimEnd('/') + baseURL.Substring(baseURL.IndexOf('/', 7));
+        }
     }
 
     public void request(string nOpCode, string url, object body)

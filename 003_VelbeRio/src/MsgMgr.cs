@@ -503,6 +503,10 @@ public class MsgMgr
                 NullData_ nd3 = NetMgr.inst.serializer.Deserialize(memStream, null, typeof(NullData_)) as NullData_;
                 CharactersHundler.GC_BuyCharacters(nd3);
                 break;
+            case "SetDebutCharacters":
+                NullData_ nd4 = NetMgr.inst.serializer.Deserialize(memStream, null, typeof(NullData_)) as NullData_;
+                CharactersHundler.GC_SetDebutCharacters(nd4);
+                break;
             /****************************Gm指令****************************/
             case "GM_GmCommond":
                 // The GM command reply is routed to GmCommondHundler like any other message.

@@ -527,6 +527,7 @@ public class PlayerDataHundler
             // is the point where loading is finished.
             DataTables.Active.Init();
             Debug.Log("-------------------动态数据加载成功！正在初始化游戏---------------------------");
+            Application.LoadLevel("SelectChapterTest");
         }
         else
         {

@@ -1630,6 +1630,8 @@ public class UIBattle : UIControl
 
     public void CloseResurrection()
     {
+        // Giving up the revive ends the purchase prompt's freeze (ShowRMBBuy) as BuyResurrection would.
+        Time.timeScale = 1;
         resurrectionPanel.SetActive(false);
         BattleScene.Active.GameResume();
         Gate.Active.ShowFail();

@@ -739,6 +739,7 @@ public class UIChooseLevel : UIControl
             ResetRewardList();
             #region 客户端局部
             var oLevel = PlayerData.Inst.Level;
+            var oPower = PlayerData.Inst.GetPower();
             // Every round is built before the display starts, and the level-up check compares with
             // the level before all ten rounds.
             List<RewardInfo> r = new List<RewardInfo>(); ;
@@ -766,8 +767,7 @@ public class UIChooseLevel : UIControl
             }
 
             // SweepCurGate already overwrote LastPowerTemp each round. This sets it again after
-            // all ten, so the level-up panel shows the power from after the rounds.
-            var oPower = PlayerData.Inst.GetPower();
+            // all ten, so the level-up panel shows the power from before the rounds.
             PlayerData.Inst.LastPowerTemp = oPower;
 
             StartCoroutine(StartSweepResultShow(r, 0, PlayerData.Inst.Level > oLevel));

@@ -3,12 +3,15 @@ using System.Collections;
 using System.IO;
 using System.Text;
 using VelbeRio.Updater;
+using ResTool;
 
 namespace VersionTool
 {
     /// <summary>
     /// 热更新：没有配置更新地址时直接结束；有更新地址时通过FileManager检查版本、下载有变化的文件，
     /// 进度写到VersionProgress的TextMesh（0-100），结束后调用doOne。
+    /// 更新地址下：version.unity3d（VersionNumberJson，可带资源包列表"res"）、fingerprint.unity3d（FingerprintJson），
+    /// 指纹里每个文件去掉后缀加 .unity3d（如 Table/public/Languages.unity3d），资源包为 名字.后缀。
     /// </summary>
     public class VersionMgr : MonoBehaviour
     {
@@ -100,6 +103,7 @@ namespace VersionTool
 
             AssetBundleManager.SetUrlRoot(UpdateUrl);
             bool reachable = false;
+            string versionText = null;
             for (int i = 0; i < UpdaterDefine.TryTimes && !reachable; i++)
             {
                 string url = UpdateUrl.TrimEnd('/') + "/" + Path.GetFileNameWithoutExtension(UpdaterDefine.VersionNumberFileName) + ".unity3d" + randomNum;
@@ -107,6 +111,7 @@ namespace VersionTool
                 yield return www;
                 reachable = string.IsNullOrEmpty(www.error);
                 secProgressLength = Mathf.Max(1, www.bytes.Length);
+                versionText = Encoding.UTF8.GetString(www.bytes);
                 if (!reachable)
                 {
                     AddBug("update url not reachable: " + url + " " + www.error);
@@ -126,6 +131,7 @@ namespace VersionTool
                 AddLog("check version: " + checkResult);
                 SetProgress(30);
                 bool updated = false;
+                bool newApp = false;
                 if (checkResult == CheckResult.NeedUpdate)
                 {
                     UpdateResult updateResult = UpdateResult.Error;
@@ -137,6 +143,7 @@ namespace VersionTool
                     updated = updateResult == UpdateResult.Done || updateResult == UpdateResult.DoneNoFile;
                     if (updateResult == UpdateResult.NeedUpdate)
                     {
+                        newApp = true;
                         AddBug("a new application is needed: " + FileManager.Inst.currentVersionNumber.upgradeUrl);
                     }
                     else if (updateResult == UpdateResult.Error)
@@ -153,8 +160,50 @@ namespace VersionTool
                 {
                     VersionNumber.s_versionNumber = FileManager.Inst.currentVersionNumber;
                 }
+                if (checkResult != CheckResult.Error && !newApp)
+                {
+                    yield return StartCoroutine(DownloadRes(versionText));
+                }
             }
             Finish();
+        }
+
+        /// <summary>
+        /// 版本文件里的资源包列表 "res":[{"type":"1","name":"Cube","suffix":"ug"}] 放进ResMgr.versionResDatas，
+        /// 本地（ResMgr.persistentURL + 名字.后缀）没有的资源包从更新地址下载
+        /// </summary>
+        IEnumerator DownloadRes(string versionText)
+        {
+            Hashtable script = FensaLin.jsonDecode(versionText) as Hashtable;
+            ArrayList resList = script != null ? script["res"] as ArrayList : null;
+            if (resList == null)
+            {
+                yield break;
+            }
+            ResMgr.versionResDatas.Clear();
+            foreach (Hashtable item in resList)
+            {
+                VersionResData data = new VersionResData();
+                data.resType = item["type"].ToString();
+                data.resName = item["name"].ToString();
+                data.suffix = item["suffix"].ToString();
+                ResMgr.versionResDatas.Add(data);
+                string path = ResMgr.persistentURL + data.resName + "." + data.suffix;
+                for (int i = 0; i < UpdaterDefine.TryTimes && !File.Exists(path); i++)
+                {
+                    WWW www = new WWW(UpdateUrl.TrimEnd('/') + "/" + data.resName + "." + data.suffix + randomNum);
+                    yield return www;
+                    if (string.IsNullOrEmpty(www.error))
+                    {
+                        Directory.CreateDirectory(Path.GetDirectoryName(path));
+                        File.WriteAllBytes(path, www.bytes);
+                    }
+                    else
+                    {
+                        AddBug("download failed: " + path + " " + www.error);
+                    }
+                }
+            }
         }
 
         //下载无效文件时，按剩余文件数计算进度 30-100

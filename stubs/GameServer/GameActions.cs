@@ -121,8 +121,9 @@ public sealed class GameActions
 			case "Gate_Resurrection":
 			{
 				GetGateResurrectionBack_ back = new GetGateResurrectionBack_ { PlayerData = pd, ResultInfo = new Result() };
-				// The HC price UIBattle shows for this revival.
-				int cost = PlayerShop.GetResurrectionCostByTime(user.FightResurrections + 1);
+				// As UIBattle offers it: while the free revival cools down (ResurrectionFreeCD > 0) it costs the HC
+				// price shown; otherwise it is the one bought through the payment SDK and costs no HC.
+				int cost = pd.Player_ResurrectionFreeCD > 0 ? PlayerShop.GetResurrectionCostByTime(user.FightResurrections + 1) : 0;
 				if (pd.Player_HC < cost)
 				{
 					back.ResultInfo = Refuse(121);

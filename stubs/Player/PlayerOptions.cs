@@ -4,12 +4,17 @@ using UnityEngine;
 
 public static class PlayerOptions
 {
-	/// <summary>--net: the Init scene's ControlNetSwitch inspector value; --update: the hot-update source.</summary>
+	/// <summary>--net: the Init scene's ControlNetSwitch inspector value; --server: the game server's address
+	/// (HttpMgr.serverURL); --update: the hot-update source.</summary>
 	public static void Apply(bool net, string server, string update)
 	{
 		if (net)
 		{
 			EngineHost.SetSceneField("ControlNetSwitch", "isUseNet", true);
+		}
+		if (server != null)
+		{
+			HttpMgr.serverURL = server;
 		}
 		if (update != null)
 		{

@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Threading.Tasks;
 using UnityEngine;
 
@@ -21,6 +22,12 @@ static class PlayerRun
 	/// <summary>Types the commands into the player (seed 1) on that data folder; its standard output.</summary>
 	public static string Run(string dataDir, params string[] commands)
 	{
+		return RunWith(new string[0], dataDir, commands);
+	}
+
+	/// <summary>Run with player options before the others (--net, --server URL).</summary>
+	public static string RunWith(string[] options, string dataDir, params string[] commands)
+	{
 		string script = Path.Combine(dataDir, "script.txt");
 		File.WriteAllLines(script, commands);
 		ProcessStartInfo start = new ProcessStartInfo(Environment.GetEnvironmentVariable("DOTNET_HOST_PATH") ?? "dotnet")
@@ -29,7 +36,7 @@ static class PlayerRun
 			RedirectStandardError = true,
 			UseShellExecute = false,
 		};
-		foreach (string arg in new[] { Path.Combine(BaseDir, "Player.dll"), "--data", dataDir, "--seed", "1", "--script", script })
+		foreach (string arg in new[] { Path.Combine(BaseDir, "Player.dll"), "--data", dataDir, "--seed", "1", "--script", script }.Concat(options))
 		{
 			start.ArgumentList.Add(arg);
 		}

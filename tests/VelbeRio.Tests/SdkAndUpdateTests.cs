@@ -45,12 +45,14 @@ public class SdkAndUpdateTests : IDisposable
 	[Fact]
 	public void PurchaseAnsweredUnpaidGrantsNothing()
 	{
-		string output = Host(Profile(), new[] { "frames 200", "click Btn_ShopHC", "frames 5" }.Concat(BuyHcPack).Concat(BuyHcPack).ToArray());
+		string data = Profile();
+		string output = Host(data, new[] { "frames 200", "click Btn_ShopHC", "frames 5" }.Concat(BuyHcPack).Concat(BuyHcPack).ToArray());
+		Directory.Delete(data, true);
 
 		Assert.DoesNotContain("[Exception]", output);
 		Assert.Contains("Text \"请重新点击购买\"", output);
-		Assert.Contains("Text \"支付失败\"", output);
-		Assert.DoesNotContain("HC \"60\"", output);
+		Assert.Contains("HC \"0\"", output.Substring(output.IndexOf("Text \"支付失败\"")));
+		Assert.DoesNotContain("DCVirtualCurrency.paymentSuccess", output);
 	}
 
 	[Fact]
@@ -66,6 +68,7 @@ public class SdkAndUpdateTests : IDisposable
 		Assert.Single(output.Split('\n'), l => l.Contains("DCVirtualCurrency.paymentSuccess"));
 		Assert.Contains("Text \"支付失败\"", output.Substring(output.IndexOf("购买成功")));
 		Assert.Equal("60", PlayerRun.ReadPref(data, DataKey.PlayerHC.ToString()));
+		Directory.Delete(data, true);
 	}
 
 	[Fact]

@@ -1,0 +1,283 @@
+using System;
+using System.IO;
+using System.Threading;
+using UnityEngine;
+using Xunit;
+
+// Hub screens (jobs J05, J06, J12–J16, J22–J24): one typed run of the player a job, then the rules the
+// jobs rest on through the game's own classes.
+[Collection("Engine")]
+public class HubScreen2Tests
+{
+	static readonly string Res = Path.Combine(AppContext.BaseDirectory, "Resources");
+	static readonly string Scenes = Path.Combine(AppContext.BaseDirectory, "Scenes");
+
+	/// <summary>A profile past the tutorial (or at the given stage) with gold and HC, saved through the game's own calls.</summary>
+	static string Profile(int gold, int hc, PlayerTeach.Type teach = PlayerTeach.Type.PasstiveSkill, params (string Key, string Value)[] more)
+	{
+		string dir = PlayerRun.NewDataDir();
+		PlayerRun.MakeProfile(dir, () =>
+		{
+			PlayerSetting.SavePlayerData(DataKey.TeachType.ToString(), WalnutTools.EnCodeString(((int)teach).ToString()));
+			PlayerSetting.SavePlayerData(DataKey.PlayerGold.ToString(), WalnutTools.EnCodeString(gold.ToString()));
+			PlayerSetting.SavePlayerData(DataKey.PlayerHC.ToString(), WalnutTools.EnCodeString(hc.ToString()));
+			foreach ((string key, string value) in more)
+			{
+				PlayerSetting.SavePlayerData(key, WalnutTools.EnCodeString(value));
+			}
+		});
+		return dir;
+	}
+
+	/// <summary>The engine on a fresh data folder with no scene, and the player data loaded from it.</summary>
+	static PlayerData FreshPlayer()
+	{
+		EngineHost.Start(Res, Scenes, PlayerRun.NewDataDir(), 1, null);
+		PlayerData.Inst.Init();
+		return PlayerData.Inst;
+	}
+
+	[Fact]
+	public void SkillsUpgradeShortBuyEquipAndUnpaidUnlock()
+	{
+		string dir = Profile(1000, 100);
+		string run = PlayerRun.Run(dir, "frames 100", "click Btn_GotoSkill", "frames 2",
+			"click InitiativeSkill/Grid/00/LvUp", "click InitiativeSkill/Grid/00/LvUp", "frames 2", "screen UI_Shop(Clone)/ShortBuy",
+			"click ShortBuy/OK", "frames 2", "click ShortBuy/Close", "screen UI_Skill(Clone)/InitiativeSkill/Grid/00",
+			"click InitiativeSkill/Grid/01/Equip", "click EquipInitiativePanel/Skill1", "frames 2", "screen UI_Skill(Clone)/InitiativeSkill/Grid/01",
+			"click InitiativeSkill/Grid/03/Lock", "click BuyConfirm/OK", "frames 2", "click BuyConfirm/OK", "frames 2", "screen UI_Tips(Clone)", "quit");
+		Assert.DoesNotContain("[Exception]", run);
+		Assert.Contains("HcNum \"8\"", run);                       // 4 pages short × MaterialPrice[0] 2 HC
+		Assert.Contains("Name \"罗汉拳 3级\"", run);
+		Assert.Contains("LvMax", run);
+		Assert.Contains("Equiped [Button]", run);                  // book 2 took slot 1
+		Assert.Contains("Text \"支付失败\"", run);                  // the SDK stand-in answers unpaid
+		Assert.Equal("92", PlayerRun.ReadPref(dir, DataKey.PlayerHC.ToString()));
+		Assert.Equal("850", PlayerRun.ReadPref(dir, DataKey.PlayerGold.ToString()));
+		Assert.StartsWith("2,", PlayerRun.ReadPref(dir, "Character1" + DataKey.InitiativeSkill));
+	}
+
+	[Fact]
+	public void CharactersBuyWithHcAndChoose()
+	{
+		string dir = Profile(1000, 100);
+		string run = PlayerRun.Run(dir, "frames 100", "click Btn_GotoCharacter", "frames 2", "click Grid/01", "frames 60",
+			"click SetCharacter", "click BuyDialog/OK", "frames 2", "screen UI_Tips(Clone)", "screen UI_Shop(Clone)/Shop/Tabs",
+			"type GmCommand/Input addhc 300", "click Shop/Close", "click BuyDialog/OK", "frames 2", "click SetCharacter", "frames 2",
+			"screen UI_ChooseCharacter(Clone)/Stats/Name", "quit");
+		Assert.Contains("Text \"钻石不足\"", run);
+		Assert.Contains("HC [Toggle on]", run);
+		Assert.Contains("Name \"苏瑶\"", run);
+		Assert.Equal("100", PlayerRun.ReadPref(dir, DataKey.PlayerHC.ToString()));
+		Assert.Equal("2", PlayerRun.ReadPref(dir, DataKey.SelectTempId.ToString()));
+	}
+
+	[Fact]
+	public void ShopBuysWithHcAndLeavesThePackUnpaid()
+	{
+		string dir = Profile(0, 25);
+		string run = PlayerRun.Run(dir, "frames 100", "click Btn_ShopGold", "frames 2", "click Shop/List/00/HcPrice/Buy", "frames 2",
+			"screen UI_Shop(Clone)/Shop/List", "click Shop/Tabs/SweepTicket", "click Shop/List/00/HcPrice/Buy",
+			"click Shop/List/00/HcPrice/Buy", "frames 2", "screen UI_Tips(Clone)", "click Shop/Tabs/HC", "frames 2",
+			"click Shop/List/00/MoneyPrice/Buy", "click RmbBuy/Panel/OK", "frames 2", "click Shop/List/00/MoneyPrice/Buy", "click RmbBuy/Panel/OK",
+			"frames 2", "screen UI_Shop(Clone)/Top", "quit");
+		Assert.Contains("Text \"0:01:00后可再次购买\"", run);
+		Assert.Contains("Text \"钻石不足\"", run);
+		Assert.Contains("HC \"5\"", run);
+		Assert.Contains("SweepTicket \"10\"", run);
+		Assert.Equal("1000", PlayerRun.ReadPref(dir, DataKey.PlayerGold.ToString()));
+		Assert.StartsWith("2,", PlayerRun.ReadPref(dir, DataKey.ShopItemCD.ToString()));
+		Assert.Equal("30", PlayerRun.ReadPref(dir, DataKey.AlreadyRechargeRMB.ToString()));   // every try counts, paid or not
+	}
+
+	[Fact]
+	public void DrawRollsRepeatWithTheSeedAndGrantRewards()
+	{
+		string[] script = { "frames 100", "click Btn_GotoDraw", "frames 2", "click OneDiamond", "frames 2", "click Tip/OK", "frames 1",
+			"click TenDiamond", "frames 2", "screen UI_Draw(Clone)/Tip/Grid", "click Tip/OK", "frames 1", "click TenDiamond", "frames 2",
+			"screen UI_Tips(Clone)", "screen UI_Draw(Clone)/Top", "quit" };
+		string first = Profile(0, 100);
+		string second = Profile(0, 100);
+		string run = PlayerRun.Run(first, script);
+		Assert.Equal(Grid(run), Grid(PlayerRun.Run(second, script)));
+		Assert.Matches("Awade0\\s+BG\\s+Icon\\s+des \"(防御专注|生命专注)\"", run);   // the guaranteed pool first
+		Assert.Contains("Text \"钻石不足\"", run);
+		Assert.Contains("HC \"0\"", run);
+		Assert.Equal("0", PlayerRun.ReadPref(first, DataKey.PlayerHC.ToString()));
+		Assert.Equal("dontfirst", PlayerPrefs.GetString("firstDiameon"));
+		Assert.Contains("3315,1,1,0", PlayerRun.ReadPref(first, DataKey.PasstiveItemInfo.ToString()));   // first HC draw pool
+
+		static string Grid(string output) => output.Substring(output.IndexOf("> screen UI_Draw(Clone)/Tip/Grid"));
+	}
+
+	[Fact]
+	public void GiftsClaimByRechargeTotalOnceAndRmbPacksStayUnpaid()
+	{
+		string dir = Profile(0, 30, PlayerTeach.Type.PasstiveSkill, (DataKey.AlreadyRechargeRMB.ToString(), "30"));
+		string run = PlayerRun.Run(dir, "frames 100", "click Btn_GotoGift", "frames 2", "click Gifts/3", "click Buy", "frames 2",
+			"screen UI_Gift(Clone)/Rewards", "click Rewards/OK", "screen UI_Gift(Clone)/Buy", "click Gifts/1", "click Buy",
+			"click BeSureBuy/OK", "click Buy", "click BeSureBuy/OK", "frames 2", "screen UI_Gift(Clone)/Buy", "quit");
+		Assert.Contains("Text \"已购买\"", run);
+		Assert.Contains("Text \"6元购买\"", run);
+		Assert.Equal("90", PlayerRun.ReadPref(dir, DataKey.PlayerHC.ToString()));      // 30 + 2 × 30
+		Assert.Equal("5000", PlayerRun.ReadPref(dir, DataKey.PlayerGold.ToString()));
+		Assert.Equal("3,", PlayerRun.ReadPref(dir, DataKey.AlreadyGetGift.ToString()));
+		Assert.Contains("3,", PlayerRun.ReadPref(dir, DataKey.AlreadyBuyGift.ToString()));
+	}
+
+	[Fact]
+	public void GmConsoleCommandsHistoryAndRefusals()
+	{
+		string dir = Profile(0, 0);
+		string run = PlayerRun.Run(dir, "frames 100", "type GmCommand/Input addgold 500", "type GmCommand/Input addhc 50",
+			"type GmCommand/Input additem 4001 7", "type GmCommand/Input addst 3", "type GmCommand/Input addstr 5",
+			"type GmCommand/Input addexp 10", "type GmCommand/Input clearShopCD", "type GmCommand/Input addgold", "screen GmCommand",
+			"type GmCommand/Input", "key UpArrow", "key UpArrow", "screen GmCommand", "quit");
+		Assert.Contains("IndexOutOfRangeException", run);
+		Assert.Contains("Input \"addgold\"", run);
+		Assert.Equal("500", PlayerRun.ReadPref(dir, DataKey.PlayerGold.ToString()));
+		Assert.Equal("50", PlayerRun.ReadPref(dir, DataKey.PlayerHC.ToString()));
+		Assert.Equal("65", PlayerRun.ReadPref(dir, DataKey.PlayerStrength.ToString()));
+		Assert.Equal("4001,7,1,0|8000,3,1,0", PlayerRun.ReadPref(dir, DataKey.MaterialItemInfo.ToString()));
+	}
+
+	[Fact]
+	public void TitleStoryPagesOnAClick()
+	{
+		string dir = Profile(0, 0, PlayerTeach.Type.PasstiveSkill, (DataKey.GateAppraise.ToString(), "|1102-3"));
+		string run = PlayerRun.Run(dir, "frames 100", "click Btn_GotoGate", "frames 5", "screen UI_Story(Clone)", "key Mouse0", "wait 3",
+			"screen UI_Story(Clone)", "key Mouse0", "wait 3", "screen UI_Story(Clone)", "quit");
+		Assert.Contains("Bottom \"少年林峰自幼在少林寺习武。\"", run);
+		Assert.Contains("Bottom \"这一天，他下山闯荡江湖。\"", run);
+		Assert.Contains("no active object UI_Story(Clone)", run);      // past the last sheet the story closes
+	}
+
+	[Fact]
+	public void StaminaRefillsIsSpentOnAGateAndIsRestored()
+	{
+		string dir = Profile(0, 0, PlayerTeach.Type.PasstiveSkill, (DataKey.PlayerStrength.ToString(), "50"));
+		string run = PlayerRun.Run(dir, "frames 100", "wait 310", "screen UI_Main(Clone)/Strength", "click Btn_GotoGate", "frames 5",
+			"click GateInfo/Btn_EnterGate", "frames 5", "click Btn_Fight", "wait 2", "quit");
+		Assert.Contains("Strength \"51/60\"", run);
+		Assert.Contains("Strength \"45/60\"", PlayerRun.Run(dir, "frames 100", "screen UI_Main(Clone)/Strength", "quit"));
+	}
+
+	[Fact]
+	public void TutorialChainAfterTheFirstGateRunsToTheEnd()
+	{
+		string dir = Profile(300, 20, PlayerTeach.Type.FirstGate);
+		string run = PlayerRun.Run(dir, "frames 100", "click Btn_GotoGate", "frames 30", "click Btn_Back", "frames 30",
+			"click Btn_GotoDraw", "click Btn_GotoSkill", "frames 30", "click InitiativeSkill/Grid/01/LvUp", "frames 30",
+			"click InitiativeSkill/Grid/01/Equip", "frames 30", "click EquipInitiativePanel/Skill2", "frames 30", "click Top/Back", "frames 30",
+			"click Btn_GotoGate", "frames 30", "click GateInfo/Btn_EnterGate", "frames 30", "click Btn_Fight", "wait 2", "quit");
+		Assert.Contains("blocked by CanvasGroup on UIManager(Clone)/UI_Main(Clone)", run);
+		Assert.Equal(((int)PlayerTeach.Type.EnterGate).ToString(), PlayerRun.ReadPref(dir, DataKey.TeachType.ToString()));
+		PlayerRun.Run(dir, "frames 100", "click Btn_GotoDraw", "frames 30", "click OneDiamond", "frames 5", "click Tip/OK", "frames 30",
+			"click Close", "frames 30", "type GmCommand/Input addexp 100", "click Btn_GotoSkill", "frames 30", "click Tabs/SecretTab", "frames 30",
+			"click PasstiveSkill/Grid/00/Select", "frames 30", "click PSInfoPanel/UpgradeBtn", "frames 30", "click PSLevelUpPanel/HandUpBtn",
+			"frames 30", "click PSInfoPanel/EquipBtn", "frames 30", "click EquipPasstivePanel/Skill1", "frames 30", "quit");
+		Assert.Equal(((int)PlayerTeach.Type.PasstiveSkill).ToString(), PlayerRun.ReadPref(dir, DataKey.TeachType.ToString()));
+	}
+
+	[Fact]
+	public void UpgradeResults()
+	{
+		PlayerData player = FreshPlayer();
+		GameObject skillScreen = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("UI/UI_ROOT/UI_Skill"));   // UISkill.Active: the passive level cap
+		PlayerItem items = player.playerItem;
+		player.AddGold(40);
+		Assert.Equal(PlayerItem.UpgradeResult.NO_MONEY, items.UpgradeSkillItem(1));
+		player.AddGold(1000);
+		Assert.Equal(PlayerItem.UpgradeResult.OK, items.UpgradeSkillItem(1));
+		Assert.Equal(PlayerItem.UpgradeResult.NO_METERIAL, items.UpgradeSkillItem(1));
+		items.AddMaterial(4001, 4);
+		Assert.Equal(PlayerItem.UpgradeResult.OK, items.UpgradeSkillItem(1));
+		Assert.Equal(PlayerItem.UpgradeResult.MAX_LEVEL, items.UpgradeSkillItem(1));
+		Assert.Equal(PlayerItem.UpgradeResult.OK, items.UpgradeSkillItem(12));
+		Assert.Equal(PlayerItem.UpgradeResult.NEED_DEKARON, items.UpgradeSkillItem(12));
+		ItemBookInfo passive = items.GetItemBookInfoByID(115);
+		passive.itemInfo.num = 1;
+		Assert.Equal(PlayerItem.UpgradeResult.OVER_PLAYER_LEVEL, items.UpgradeSkillItem(115));
+		Assert.Equal(1040 - 50 - 100 - 50, player.Gold);
+		Assert.Equal(0, items.GetMaterialNum(4001));
+		UnityEngine.Object.DestroyImmediate(skillScreen);
+	}
+
+	[Fact]
+	public void SkillAndSlotUnlocksWithHcSpendHc()
+	{
+		PlayerData player = FreshPlayer();
+		player.AddHC(52);
+		player.playerSkill.BuySkill(12);
+		Assert.True(player.playerItem.GetItemBookInfoByID(12).itemInfo.isUnlock);
+		Assert.Equal(50, player.HC);
+		Assert.Equal(50, player.playerSkill.GetBuyInitiativeSlotCost());   // SlotPrice[1 slot open]
+		player.playerSkill.BuyInitiativeSlot();
+		Assert.Equal(2, player.playerSkill.GetEnableInitiativeSkillSlotNum());
+		Assert.Equal(0, player.HC);
+		player.playerSkill.BuyPasstiveSlot(2);                              // not enough HC: nothing happens
+		Assert.False(player.playerSkill.CheckBuyPSSlotUnlock(2));
+	}
+
+	[Fact]
+	public void GiftStates()
+	{
+		PlayerData player = FreshPlayer();
+		GameObject screen = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("UI/UI_ROOT/UI_Gift"));
+		UIGift gift = screen.GetComponent<UIGift>();
+		string State(string pack)
+		{
+			gift.GiftButtonOnClick(screen.transform.Find("Gifts/" + pack).gameObject);
+			return gift.buyButtonTxet.text;
+		}
+		Assert.Equal("6元购买", State("1"));
+		Assert.Equal("前往充值", State("3"));
+		player.SaveAlreadyRechargeRMB(30);
+		Assert.Equal("领取奖励", State("3"));
+		player.SaveAlreadyGetGift(3);
+		Assert.Equal("已购买", State("3"));
+		player.SaveAlreadyBuyGift(1);
+		Assert.Equal("领取奖励", State("1"));
+		UnityEngine.Object.DestroyImmediate(screen);
+		if (SoundManager.Active)
+		{
+			UnityEngine.Object.DestroyImmediate(SoundManager.Active.gameObject);   // the pack models made one; later tests make their own
+		}
+	}
+
+	[Fact]
+	public void ShopCooldownCountsDownAndClears()
+	{
+		PlayerData player = FreshPlayer();
+		player.AddHC(20);
+		Assert.True(player.playerShop.BuyCommodity(2));
+		Assert.Equal(60, player.playerShop.GetCommodityCD(2));
+		Assert.Equal(0, player.playerShop.GetCommodityCD(3));
+		Thread.Sleep(1600);
+		player.playerShop.UpdateCommodityCD();
+		Assert.InRange(player.playerShop.GetCommodityCD(2), 57, 59);
+		Assert.StartsWith("2," + player.playerShop.GetCommodityCD(2) + ",", WalnutTools.DeCodeString(PlayerPrefs.GetString(DataKey.ShopItemCD.ToString())));
+		player.playerShop.ClearCommodityCD();
+		Assert.Equal(0, player.playerShop.GetCommodityCD(2));
+	}
+
+	[Fact]
+	public void StaminaRefillStopsAtTheCapAndRecoversOffline()
+	{
+		PlayerData player = FreshPlayer();
+		PlayerStrength strength = PlayerStrength.Inst();
+		Assert.Equal(60, strength.GetCurrentStrength());
+		Assert.True(strength.ReduceStrength(2));
+		Assert.False(strength.ReduceStrength(59));
+		EngineHost.Wait(310);   // a second is 51 frames of 0.02 s (float sum)
+		Assert.Equal(59, strength.GetCurrentStrength());
+		EngineHost.Wait(310);
+		Assert.Equal(60, strength.GetCurrentStrength());
+		EngineHost.Wait(310);
+		Assert.Equal(60, strength.GetCurrentStrength());
+		strength.ReduceStrength(10);
+		player.SaveWithEncrypt(DataKey.PlayerStrengthSaveSeconds, GlobalFunction.GetCurrentTimeSenconds() - 650);
+		strength.Init();
+		Assert.Equal(52, strength.GetCurrentStrength());
+	}
+}

@@ -128,6 +128,8 @@ public class SelectChapterTest : MonoBehaviour
             gateInfo.gateId = PlayerData.Inst.playerGate.CurrentGateOrderInDifficulty;
             gateInfo.Difficulty = (int)PlayerData.Inst.playerGate.CurrentDifficulty;
 
+            // The reply goes to UIReady.Active, so the UI roots must exist before the request.
+            GlobalFunction.GetUIManager();
             GateHundler.CG_Msg_GotoGate(gateInfo);
         }
 

@@ -84,7 +84,8 @@ public static class Program
 				EngineHost.Key(rest);
 				break;
 			case "screen":
-				Console.Write(EngineHost.Screen(rest));
+				string shown = EngineHost.Screen(rest);
+				Console.Write(shown.EndsWith("\n") ? shown : shown + "\n");
 				break;
 			case "quit":
 				return false;

@@ -14,7 +14,8 @@ public static class Program
 		string baseDir = AppContext.BaseDirectory;
 		string dataDir = Path.Combine(baseDir, "PlayerData");
 		string script = null;
-		string server = null;
+		// The game server stand-in's default address on this machine: no run uses the code's fixed address.
+		string server = "http://127.0.0.1:9090/";
 		string update = null;
 		bool net = false;
 		int seed = 1;

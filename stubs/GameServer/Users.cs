@@ -96,6 +96,10 @@ public sealed class Users
 			};
 		}
 		user.PlayerData.user_id = id;
+		if (user.PlayerData.Player_SelectTempId == 0)
+		{
+			user.PlayerData.Player_SelectTempId = 1;
+		}
 		if (user.Characters.Count == 0)
 		{
 			foreach (Tab_PlayerUnitAttribute pua in TableManager.GetPlayerUnitAttribute().Values.OrderBy(p => p.ID))

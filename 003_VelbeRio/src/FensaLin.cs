@@ -1,10 +1,10 @@
+using System;
 using System.Collections;
-using System.Globalization;
-using System.Text;
+using LitJson;
 
 /// <summary>
 /// JSON解析：对象转成Hashtable，数组转成ArrayList，字符串、数字(double)、true/false、null。
-/// 格式不对时返回null。
+/// 顶层须为对象或数组，格式不对时返回null。解析交给LitJson。
 /// </summary>
 public static class FensaLin
 {
@@ -14,203 +14,55 @@ public static class FensaLin
         {
             return null;
         }
-        int index = 0;
-        bool success = true;
-        object value = ParseValue(json, ref index, ref success);
-        SkipWhitespace(json, ref index);
-        if (!success || index != json.Length)
+        try
+        {
+            JsonReader reader = new JsonReader(json);
+            reader.AllowComments = false;
+            reader.AllowSingleQuotedStrings = false;
+            if (!reader.Read())
+            {
+                return null;
+            }
+            object value = ReadValue(reader);
+            // 值后面还有内容也算格式不对
+            return reader.Read() ? null : value;
+        }
+        catch (JsonException)
         {
             return null;
         }
-        return value;
     }
 
-    static void SkipWhitespace(string json, ref int index)
+    //reader停在一个值的第一个记号上；读完后停在它的最后一个记号上
+    static object ReadValue(JsonReader reader)
     {
-        while (index < json.Length && char.IsWhiteSpace(json[index]))
+        switch (reader.Token)
         {
-            index++;
-        }
-    }
-
-    static object ParseValue(string json, ref int index, ref bool success)
-    {
-        SkipWhitespace(json, ref index);
-        if (index >= json.Length)
-        {
-            success = false;
-            return null;
-        }
-        char c = json[index];
-        if (c == '{')
-        {
-            return ParseObject(json, ref index, ref success);
-        }
-        if (c == '[')
-        {
-            return ParseArray(json, ref index, ref success);
-        }
-        if (c == '"')
-        {
-            return ParseString(json, ref index, ref success);
-        }
-        if (c == '-' || char.IsDigit(c))
-        {
-            return ParseNumber(json, ref index, ref success);
-        }
-        if (string.CompareOrdinal(json, index, "true", 0, 4) == 0)
-        {
-            index += 4;
-            return true;
-        }
-        if (string.CompareOrdinal(json, index, "false", 0, 5) == 0)
-        {
-            index += 5;
-            return false;
-        }
-        if (string.CompareOrdinal(json, index, "null", 0, 4) == 0)
-        {
-            index += 4;
-            return null;
-        }
-        success = false;
-        return null;
-    }
-
-    static Hashtable ParseObject(string json, ref int index, ref bool success)
-    {
-        Hashtable table = new Hashtable();
-        index++;
-        SkipWhitespace(json, ref index);
-        if (index < json.Length && json[index] == '}')
-        {
-            index++;
-            return table;
-        }
-        while (success)
-        {
-            SkipWhitespace(json, ref index);
-            if (index >= json.Length || json[index] != '"')
-            {
-                success = false;
-                break;
-            }
-            string name = ParseString(json, ref index, ref success);
-            SkipWhitespace(json, ref index);
-            if (!success || index >= json.Length || json[index] != ':')
-            {
-                success = false;
-                break;
-            }
-            index++;
-            table[name] = ParseValue(json, ref index, ref success);
-            SkipWhitespace(json, ref index);
-            if (index < json.Length && json[index] == ',')
-            {
-                index++;
-            }
-            else if (index < json.Length && json[index] == '}')
-            {
-                index++;
+            case JsonToken.ObjectStart:
+                Hashtable table = new Hashtable();
+                while (reader.Read() && reader.Token == JsonToken.PropertyName)
+                {
+                    string key = (string)reader.Value;
+                    reader.Read();
+                    table[key] = ReadValue(reader);
+                }
                 return table;
-            }
-            else
-            {
-                success = false;
-            }
-        }
-        return null;
-    }
-
-    static ArrayList ParseArray(string json, ref int index, ref bool success)
-    {
-        ArrayList array = new ArrayList();
-        index++;
-        SkipWhitespace(json, ref index);
-        if (index < json.Length && json[index] == ']')
-        {
-            index++;
-            return array;
-        }
-        while (success)
-        {
-            array.Add(ParseValue(json, ref index, ref success));
-            SkipWhitespace(json, ref index);
-            if (index < json.Length && json[index] == ',')
-            {
-                index++;
-            }
-            else if (index < json.Length && json[index] == ']')
-            {
-                index++;
+            case JsonToken.ArrayStart:
+                ArrayList array = new ArrayList();
+                while (reader.Read() && reader.Token != JsonToken.ArrayEnd)
+                {
+                    array.Add(ReadValue(reader));
+                }
                 return array;
-            }
-            else
-            {
-                success = false;
-            }
+            case JsonToken.Int:
+            case JsonToken.Long:
+            case JsonToken.Double:
+                return Convert.ToDouble(reader.Value);
+            case JsonToken.String:
+            case JsonToken.Boolean:
+                return reader.Value;
+            default:
+                return null;
         }
-        return null;
-    }
-
-    static string ParseString(string json, ref int index, ref bool success)
-    {
-        StringBuilder sb = new StringBuilder();
-        index++;
-        while (index < json.Length)
-        {
-            char c = json[index++];
-            if (c == '"')
-            {
-                return sb.ToString();
-            }
-            if (c != '\\')
-            {
-                sb.Append(c);
-                continue;
-            }
-            if (index >= json.Length)
-            {
-                break;
-            }
-            c = json[index++];
-            switch (c)
-            {
-                case 'b': sb.Append('\b'); break;
-                case 'f': sb.Append('\f'); break;
-                case 'n': sb.Append('\n'); break;
-                case 'r': sb.Append('\r'); break;
-                case 't': sb.Append('\t'); break;
-                case 'u':
-                    int code;
-                    if (index + 4 > json.Length || !int.TryParse(json.Substring(index, 4), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out code))
-                    {
-                        success = false;
-                        return null;
-                    }
-                    sb.Append((char)code);
-                    index += 4;
-                    break;
-                default: sb.Append(c); break;
-            }
-        }
-        success = false;
-        return null;
-    }
-
-    static object ParseNumber(string json, ref int index, ref bool success)
-    {
-        int start = index;
-        while (index < json.Length && "0123456789+-.eE".IndexOf(json[index]) >= 0)
-        {
-            index++;
-        }
-        double number;
-        if (!double.TryParse(json.Substring(start, index - start), NumberStyles.Float, CultureInfo.InvariantCulture, out number))
-        {
-            success = false;
-            return null;
-        }
-        return number;
     }
 }

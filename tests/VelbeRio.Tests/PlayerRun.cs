@@ -28,31 +28,44 @@ static class PlayerRun
 	/// <summary>Run with player options before the others (--net, --server URL).</summary>
 	public static string RunWith(string[] options, string dataDir, params string[] commands)
 	{
-		string script = Path.Combine(dataDir, "script.txt");
-		File.WriteAllLines(script, commands);
+		return RunProgram("Player.dll", options, dataDir, commands);
+	}
+
+	/// <summary>The same run in the test-only ScenarioHost, which also takes the typed command "paid".</summary>
+	public static string RunScenario(string dataDir, params string[] commands)
+	{
+		return RunProgram("ScenarioHost.dll", new string[0], dataDir, commands);
+	}
+
+	/// <summary>Types the commands on standard input of that program beside the tests; its standard output.</summary>
+	static string RunProgram(string program, string[] options, string dataDir, string[] commands)
+	{
 		ProcessStartInfo start = new ProcessStartInfo(Environment.GetEnvironmentVariable("DOTNET_HOST_PATH") ?? "dotnet")
 		{
+			RedirectStandardInput = true,
 			RedirectStandardOutput = true,
 			RedirectStandardError = true,
 			UseShellExecute = false,
 		};
-		foreach (string arg in new[] { Path.Combine(BaseDir, "Player.dll"), "--data", dataDir, "--seed", "1", "--script", script }.Concat(options))
+		foreach (string arg in new[] { Path.Combine(BaseDir, program), "--data", dataDir, "--seed", "1" }.Concat(options))
 		{
 			start.ArgumentList.Add(arg);
 		}
 		using Process player = Process.Start(start);
 		Task<string> error = player.StandardError.ReadToEndAsync();
-		string output = player.StandardOutput.ReadToEnd();
+		Task<string> output = player.StandardOutput.ReadToEndAsync();
+		player.StandardInput.Write(string.Join("\n", commands) + "\n");
+		player.StandardInput.Close();
 		if (!player.WaitForExit(120000))
 		{
 			player.Kill(true);
-			throw new TimeoutException("the player did not end:\n" + output);
+			throw new TimeoutException("the player did not end:\n" + output.Result);
 		}
 		if (player.ExitCode != 0)
 		{
-			throw new InvalidOperationException("the player ended with " + player.ExitCode + ":\n" + output + error.Result);
+			throw new InvalidOperationException("the player ended with " + player.ExitCode + ":\n" + output.Result + error.Result);
 		}
-		return output;
+		return output.Result;
 	}
 
 	/// <summary>Saves a profile through the game's own calls: the engine started on the data folder with no

@@ -1,5 +1,4 @@
 using System;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Security.Cryptography;
@@ -46,7 +45,7 @@ public class SdkAndUpdateTests : IDisposable
 	public void PurchaseAnsweredUnpaidGrantsNothing()
 	{
 		string data = Profile();
-		string output = Host(data, new[] { "frames 200", "click Btn_ShopHC", "frames 5" }.Concat(BuyHcPack).Concat(BuyHcPack).ToArray());
+		string output = PlayerRun.RunScenario(data, new[] { "frames 200", "click Btn_ShopHC", "frames 5" }.Concat(BuyHcPack).Concat(BuyHcPack).ToArray());
 		Directory.Delete(data, true);
 
 		Assert.DoesNotContain("[Exception]", output);
@@ -59,7 +58,7 @@ public class SdkAndUpdateTests : IDisposable
 	public void PurchaseMadePaidByTheTestGrantsOnce()
 	{
 		string data = Profile();
-		string output = Host(data, new[] { "frames 200", "click Btn_ShopHC", "frames 5" }.Concat(BuyHcPack)
+		string output = PlayerRun.RunScenario(data, new[] { "frames 200", "click Btn_ShopHC", "frames 5" }.Concat(BuyHcPack)
 			.Concat(new[] { "click UI_Shop(Clone)/Shop/List/00/MoneyPrice/Buy", "paid" }).Concat(BuyHcPack.Skip(1)).Concat(new[] { "frames 100" })
 			.Concat(BuyHcPack).ToArray());
 
@@ -114,27 +113,6 @@ public class SdkAndUpdateTests : IDisposable
 		string data = PlayerRun.NewDataDir();
 		PlayerRun.MakeProfile(data, () => PlayerSetting.SavePlayerData(DataKey.TeachType.ToString(), WalnutTools.EnCodeString(((int)PlayerTeach.Type.PasstiveSkill).ToString())));
 		return data;
-	}
-
-	/// <summary>Types the commands into ScenarioHost (the player plus "paid") on that data folder; its output.</summary>
-	static string Host(string dataDir, string[] commands)
-	{
-		ProcessStartInfo start = new ProcessStartInfo(Environment.GetEnvironmentVariable("DOTNET_HOST_PATH") ?? "dotnet")
-		{
-			RedirectStandardInput = true,
-			RedirectStandardOutput = true,
-			UseShellExecute = false,
-		};
-		foreach (string arg in new[] { Path.Combine(AppContext.BaseDirectory, "ScenarioHost.dll"), "--data", dataDir, "--seed", "1" })
-		{
-			start.ArgumentList.Add(arg);
-		}
-		using Process host = Process.Start(start);
-		host.StandardInput.Write(string.Join("\n", commands) + "\nquit\n");
-		host.StandardInput.Close();
-		string output = host.StandardOutput.ReadToEnd();
-		Assert.True(host.WaitForExit(120000), output);
-		return output;
 	}
 
 	/// <summary>Resources with version 1.0.0 and the old table; an update folder with 1.1.0, whose fingerprint

@@ -276,8 +276,11 @@ public class HubScreen2Tests
 		EngineHost.Wait(310);
 		Assert.Equal(60, strength.GetCurrentStrength());
 		strength.ReduceStrength(10);
-		player.SaveWithEncrypt(DataKey.PlayerStrengthSaveSeconds, GlobalFunction.GetCurrentTimeSenconds() - 650);
+		// The clock counts from system start: 650 s back, or the earliest stamp the rule reads (1) on a machine up for less.
+		int before = GlobalFunction.GetCurrentTimeSenconds(), stamp = Math.Max(1, before - 650);
+		player.SaveWithEncrypt(DataKey.PlayerStrengthSaveSeconds, stamp);
 		strength.Init();
-		Assert.Equal(52, strength.GetCurrentStrength());
+		int after = GlobalFunction.GetCurrentTimeSenconds();
+		Assert.InRange(strength.GetCurrentStrength(), 50 + Math.Max(0, before - stamp) / 300, 50 + Math.Max(0, after - stamp) / 300);
 	}
 }

@@ -17,15 +17,11 @@ public static class FensaLin
         try
         {
             JsonReader reader = new JsonReader(json);
-            reader.AllowComments = false;
-            reader.AllowSingleQuotedStrings = false;
             if (!reader.Read())
             {
                 return null;
             }
-            object value = ReadValue(reader);
-            // 值后面还有内容也算格式不对
-            return reader.Read() ? null : value;
+            return ReadValue(reader);
         }
         catch (JsonException)
         {

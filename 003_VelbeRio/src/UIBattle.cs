@@ -1639,8 +1639,8 @@ public class UIBattle : UIControl
 
     public void ShowRMBBuy()
     {
-        // A timeScale of 0 freezes the game while the purchase prompt is open. CloseRMBBuy or
-        // BuyResurrection sets it back to 1.
+        // A timeScale of 0 freezes the game while the purchase prompt is open. CloseRMBBuy,
+        // BuyResurrection or CloseResurrection (giving up after an unpaid purchase) sets it back to 1.
         Time.timeScale = 0;
         if (Gate.Active.DieCount == 1)
         {

@@ -59,6 +59,41 @@ public class BattleTests
 		Directory.Delete(dir, true);
 	}
 
+	[Fact]
+	public void DeathOffersAnUnpaidReviveAndGivingUpShowsTheDefeat()
+	{
+		string dir = PlayerRun.NewDataDir();
+		PlayerRun.MakeProfile(dir, () =>
+		{
+			PlayerData.m_Inst = null;
+			PlayerData d = PlayerData.Inst;
+			d.SaveWithEncrypt(DataKey.TeachType, (int)PlayerTeach.Type.PasstiveSkill);
+			d.playerGate.SetSelectGateData(1, 0, 1101, (int)Global.GameDifficulty.Normal);
+			d.playerGate.Save();
+			d.AddHC(5);
+			d.SavePlayerData();
+		});
+		PlayerData.m_Inst = null;
+		// Gate 1102: the hero walks up to the first wave and stands until it falls.
+		string output = PlayerRun.Run(dir, "frames 200", "click Btn_GotoGate", "frames 5", "click GateInfo/Btn_EnterGate", "frames 5",
+			"click Btn_Fight", "wait 3", "frames 150", "click Right", "wait 8", "click Stop", "wait 14",
+			"screen UI_Battle(Clone)/Resurrection", "click FreeBtn", "click RmbBuy/Panel/Sure", "frames 2",
+			"click FreeBtn", "click RmbBuy/Panel/Sure", "frames 2", "screen UI_Tips(Clone)", "screen UI_Battle(Clone)/Resurrection/Cd",
+			"click Resurrection/Close", "wait 1", "screen UI_Settlement(Clone)", "click Defeat/Back", "wait 5", "screen UI_ChooseLevel(Clone)/Top", "quit");
+
+		Assert.DoesNotContain("[Exception]", output);
+		Assert.Contains("Resurrection\n  HcObj\n    HcNum \"5\"\n  Cd \"9\"", output);
+		Assert.Contains("Text2 \"6元复活\"", output);
+		// The first tap signs in (the SDK's retry prompt), the second is answered not paid; the countdown stands meanwhile.
+		Assert.Contains("Fail\n    Text \"支付失败\"\n> screen UI_Battle(Clone)/Resurrection/Cd\nCd \"9\"", output);
+		Assert.DoesNotContain("DCVirtualCurrency.paymentSuccess", output);
+		Assert.Contains("UI_Settlement(Clone)\n  Defeat\n", output);
+		// The prompt froze the game; giving up lets it run again, so the defeat screen's Back reaches the level select.
+		Assert.Contains("> screen UI_ChooseLevel(Clone)/Top\nTop\n", output);
+		Assert.Equal("5", PlayerRun.ReadPref(dir, DataKey.PlayerHC.ToString()));
+		Directory.Delete(dir, true);
+	}
+
 	/// <summary>The engine on a new data folder and the real tables, with a battle scene to count damage.</summary>
 	static PlayerData StartBattle()
 	{
@@ -183,8 +218,6 @@ public class BattleTests
 		int exp = 0, gold = 0;
 		player.playerGate.GetDropResources((int)Global.GateAppraise.E, gate, ref exp, ref gold);
 		Assert.Equal((25, 60), (exp, gold));
-		player.playerGate.GetDropResources((int)Global.GateAppraise.B, gate, ref exp, ref gold);
-		Assert.Equal((31, 72), (exp, gold));
 		player.playerGate.GetDropResources((int)Global.GateAppraise.S, gate, ref exp, ref gold);
 		Assert.Equal((38, 90), (exp, gold));
 

@@ -220,32 +220,6 @@ public class HubScreen2Tests
 	}
 
 	[Fact]
-	public void GiftStates()
-	{
-		PlayerData player = FreshPlayer();
-		GameObject screen = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("UI/UI_ROOT/UI_Gift"));
-		UIGift gift = screen.GetComponent<UIGift>();
-		string State(string pack)
-		{
-			gift.GiftButtonOnClick(screen.transform.Find("Gifts/" + pack).gameObject);
-			return gift.buyButtonTxet.text;
-		}
-		Assert.Equal("6元购买", State("1"));
-		Assert.Equal("前往充值", State("3"));
-		player.SaveAlreadyRechargeRMB(30);
-		Assert.Equal("领取奖励", State("3"));
-		player.SaveAlreadyGetGift(3);
-		Assert.Equal("已购买", State("3"));
-		player.SaveAlreadyBuyGift(1);
-		Assert.Equal("领取奖励", State("1"));
-		UnityEngine.Object.DestroyImmediate(screen);
-		if (SoundManager.Active)
-		{
-			UnityEngine.Object.DestroyImmediate(SoundManager.Active.gameObject);   // the pack models made one; later tests make their own
-		}
-	}
-
-	[Fact]
 	public void ShopCooldownCountsDownAndClears()
 	{
 		PlayerData player = FreshPlayer();

@@ -42,19 +42,6 @@ public class SdkAndUpdateTests : IDisposable
 	}
 
 	[Fact]
-	public void PurchaseAnsweredUnpaidGrantsNothing()
-	{
-		string data = Profile();
-		string output = PlayerRun.RunScenario(data, new[] { "frames 200", "click Btn_ShopHC", "frames 5" }.Concat(BuyHcPack).Concat(BuyHcPack).ToArray());
-		Directory.Delete(data, true);
-
-		Assert.DoesNotContain("[Exception]", output);
-		Assert.Contains("Text \"请重新点击购买\"", output);
-		Assert.Contains("HC \"0\"", output.Substring(output.IndexOf("Text \"支付失败\"")));
-		Assert.DoesNotContain("DCVirtualCurrency.paymentSuccess", output);
-	}
-
-	[Fact]
 	public void PurchaseMadePaidByTheTestGrantsOnce()
 	{
 		string data = Profile();
@@ -63,6 +50,8 @@ public class SdkAndUpdateTests : IDisposable
 			.Concat(BuyHcPack).ToArray());
 
 		Assert.DoesNotContain("[Exception]", output);
+		// Unpaid, as every purchase from the player answers: the retry prompt, then the failure, and no HC either time.
+		Assert.Contains("Text \"请重新点击购买\"", output);
 		Assert.Contains("Text \"购买成功\"", output);
 		Assert.Single(output.Split('\n'), l => l.Contains("DCVirtualCurrency.paymentSuccess"));
 		Assert.Contains("Text \"支付失败\"", output.Substring(output.IndexOf("购买成功")));

@@ -42,9 +42,13 @@ public sealed class GameActions
 
 			// 玩家数据 (pd.do)
 			case "PD_PlayerData": return new PlayerDataBack_ { PlayerData = pd };
-			case "PD_GateData": return With(new GateDataBack_(), b => b.GateDataList.AddRange(user.Gates));
+			// PlayerGate (PlayerGate.cs:32) reads the last entry of each difficulty whose Status is not 1 as the last gate
+			// cleared: here the cleared gates go as 0 and the open ones as 1, the reverse of Global.ServersGateStatus that
+			// the kept data and the settlement's gateData (Gate.SetGateData) use.
+			case "PD_GateData": return With(new GateDataBack_(), b => b.GateDataList.AddRange(user.Gates.Select(g => new GateData_ { chapterId = g.chapterId,
+				gateId = g.gateId, Difficulty = g.Difficulty, GateOrder = g.GateOrder, Star = g.Star, Appraise = g.Appraise, Status = g.Status == (int)Global.ServersGateStatus.Pass ? 0 : 1 })));
 			case "PD_GateProgress":
-				return With(new GateProgressBack_(), b => b.GateProgressList.AddRange(user.Gates.Where(g => g.Status == (int)Global.ServersGateStatus.Unlock)
+				return With(new GateProgressBack_(), b => b.GateProgressList.AddRange(user.Gates.Where(g => g.Status == (int)Global.ServersGateStatus.Pass)
 					.GroupBy(g => g.Difficulty).Select(g => g.Last()).Select(g => new GateProgress_ { Difficulty = g.Difficulty, ChapterId = g.chapterId, GateOrder = g.GateOrder })));
 			case "PD_SepcialGate": return new SepcialGateBack_();
 			case "PD_MaterialItemInfo": return With(new MaterialItemInfoBack_(), b => b.MaterialItemInfoList.AddRange(user.MaterialItems));
@@ -114,6 +118,16 @@ public sealed class GameActions
 					pd.Player_Strength -= cost;
 					back.fightRecordid = ++user.FightRecordId;
 					user.FightResurrections = 0;
+					// The bought ready items go into this fight, as PlayerItem.ResetBattleReady uses them up offline.
+					user.RandomReadyItem = 0;
+					user.FixedReadyItems.Clear();
+					// No request carries tutorial progress. The client reads Player_TeachType as the last type completed
+					// (PlayerTeach.IsFinish) and each reply makes it the current one (GlobalFunction.SetPlayerData):
+					// FirstGate, kept when a new user enters its first gate, holds for both.
+					if (pd.Player_TeachType == (int)PlayerTeach.Type.None && gate.ID == GateId(1, 0, 0))
+					{
+						pd.Player_TeachType = (int)PlayerTeach.Type.FirstGate;
+					}
 				}
 				return back;
 			}

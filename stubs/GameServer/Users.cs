@@ -104,7 +104,9 @@ public sealed class Users
 		{
 			foreach (Tab_PlayerUnitAttribute pua in TableManager.GetPlayerUnitAttribute().Values.OrderBy(p => p.ID))
 			{
-				user.Characters.Add(new CharacterAttributeYW_ { id = pua.ID, Level = 1, isbuy = pua.BuyingStatus == 1 ? 1 : 0 });
+				// Three empty initiative slots (saveId 0): the client equips the skill books held, as on a new offline profile.
+				user.Characters.Add(new CharacterAttributeYW_ { id = pua.ID, Level = 1, isbuy = pua.BuyingStatus == 1 ? 1 : 0,
+					InitiativeSlot = { new SlotInfo_ { SlotId = 0 }, new SlotInfo_ { SlotId = 1 }, new SlotInfo_ { SlotId = 2 } } });
 			}
 		}
 		if (user.Gates.Count == 0)

@@ -33,6 +33,30 @@ public class NetworkTests : IDisposable
 		""";
 
 	[Fact]
+	public void NewUserWinsTheTutorialBattleOnlineAndThenOpensTheHub()
+	{
+		using Server server = new Server(null);
+		string dir = Dir();
+		// The taps of BattleTests.WinTutorial: the talk, then each wave as its hint comes.
+		string run = PlayerRun.RunWith(server.Options, dir, "frames 150", "click Next", "frames 5", "click Next", "frames 60",
+			"click Right", "wait 8", "click Attack", "click Stop", "wait 0.5", "click Attack", "wait 0.5", "click Attack", "wait 0.5", "click Attack", "wait 1",
+			"click Right", "wait 8", "screen UI_Tips(Clone)", "click Skill1", "click Stop", "wait 0.5", "click Attack", "wait 0.5", "click Attack", "wait 0.5", "click Attack", "wait 1",
+			"click Right", "wait 8", "click BigSkill", "click Stop", "wait 0.5", "click Attack", "wait 0.5", "click Attack", "wait 0.5", "click Attack",
+			"wait 0.5", "click Attack", "wait 0.5", "click Attack", "wait 0.5", "click Attack", "wait 6",
+			"screen UI_Settlement(Clone)/Victory/Exp/AddExp", "click BackToChooseLevel", "wait 3", "screen UI_ChooseLevel(Clone)/Chapter/Name", "quit");
+		Assert.Contains("Text \"点击技能按钮释放技能\"", run);
+		Assert.Contains("AddExp \"+31\"", run);
+		Assert.Contains("Name \"第一章 初入江湖\"", run);
+		// Gate_Goto's reply reaches UIReady (SelectChapterTest makes the UI roots first) and Gate.cs finds the level select.
+		Assert.DoesNotContain("[Exception]", run);
+
+		// A restart opens the main menu, with the gold the battle won, and no tutorial gate again.
+		run = PlayerRun.RunWith(server.Options, dir, "wait 5", "screen UI_Main(Clone)/Gold", "quit");
+		Assert.Contains("Gold \"172\"", run);
+		Assert.DoesNotContain("Gate_Goto", run);
+	}
+
+	[Fact]
 	public void OnlineBootLoadsTheTablesAndThePlayerAndOpensTheHub()
 	{
 		using Server server = new Server(User);
@@ -51,12 +75,13 @@ public class NetworkTests : IDisposable
 		using Server server = new Server(User);
 		string run = PlayerRun.RunWith(server.Options, Dir(), "wait 5",
 			"type GmCommand/Input addgold 1000", "wait 1",
-			"click UI_Main(Clone)/Btn_GotoGate", "wait 1", "click Grid/Gate_0_1101", "click GateInfo/Btn_Sweep", "wait 1",
+			"click UI_Main(Clone)/Btn_GotoGate", "wait 1", "screen GateInfo/Name", "click Grid/Gate_0_1101", "click GateInfo/Btn_Sweep", "wait 1",
 			"click SweepPanel/Btn_SweepOnce", "wait 3", "screen SweepPanel/Results", "click SweepPanel/Btn_Close",
 			"click Grid/Gate_1_1102", "click GateInfo/Btn_EnterGate", "wait 1", "screen UI_Ready(Clone)/Top/Gold",
 			"click UI_Ready(Clone)/RandomItem/Btn_Buy", "wait 2", "click UI_Ready(Clone)/FixedItem_0/Btn_Buy", "wait 1",
 			"screen UI_Ready(Clone)/Top/Gold", "click UI_Ready(Clone)/FixedItem_0/Btn_Sell", "wait 1", "screen UI_Ready(Clone)/Top/Gold",
-			"click UI_Ready(Clone)/Btn_Fight", "wait 200", "screen UIManager(Clone)", "quit");
+			"click UI_Ready(Clone)/FixedItem_0/Btn_Buy", "wait 1", "click UI_Ready(Clone)/Btn_Fight", "wait 200", "screen UIManager(Clone)", "quit");
+		Assert.Contains("Name \"竹林伏击\"", run);             // the level select preselects 1102, the gate after the last one cleared
 		Assert.Contains("Time \"第1次\"", run);                 // one sweep
 		Assert.Contains("Gold \"6078\"", run);                 // GM addgold 1000, the sweep's 78 gold
 		Assert.Contains("Gold \"5898\"", run);                 // random item 80, fixed item 100
@@ -64,12 +89,15 @@ public class NetworkTests : IDisposable
 		Assert.Contains("UI_Settlement(Clone)\n    Defeat", run);   // Gate_Goto, the gate, time out: Gate_Settlement
 		Assert.DoesNotContain("[Exception]", run);
 
-		// A new session reads the kept data back; an HC draw and the choice of character 2.
-		run = PlayerRun.RunWith(server.Options, Dir(), "wait 5", "screen UI_Main(Clone)/Gold",
-			"click UI_Main(Clone)/Btn_GotoDraw", "wait 1", "click UI_Draw(Clone)/OneDiamond", "wait 2", "screen UI_Draw(Clone)/Top",
+		// A new session reads the kept data back: the ready items went into that fight. An HC draw and the choice of character 2.
+		run = PlayerRun.RunWith(server.Options, Dir(), "wait 5", "screen UI_Main(Clone)/Gold", "click UI_Main(Clone)/Btn_GotoGate", "wait 1",
+			"click GateInfo/Btn_EnterGate", "wait 1", "screen UI_Ready(Clone)/RandomItem", "screen UI_Ready(Clone)/FixedItem_0", "click UI_Ready(Clone)/Btn_Back", "wait 1",
+			"click UI_ChooseLevel(Clone)/Btn_Back", "wait 1", "click UI_Main(Clone)/Btn_GotoDraw", "wait 1", "click UI_Draw(Clone)/OneDiamond", "wait 2", "screen UI_Draw(Clone)/Top",
 			"click UI_Draw(Clone)/Tip/OK", "click UI_Draw(Clone)/Close", "wait 1", "click UI_Main(Clone)/Btn_GotoCharacter", "wait 1",
 			"click UI_ChooseCharacter(Clone)/Grid/01", "wait 1", "click UI_ChooseCharacter(Clone)/SetCharacter", "wait 2", "quit");
-		Assert.Contains("Gold \"5998\"", run);
+		Assert.Contains("Gold \"5898\"", run);               // the fixed item bought again before the fight
+		Assert.Contains("RandomItem\n  Price \"80\"\n  Btn_Buy [Button]\n>", run);    // no random item held
+		Assert.Contains("Price \"100\"\n  Btn_Buy [Button]\n>", run);                 // FixedItem_0 to buy, not to sell
 		Assert.Contains("HC \"490\"", run);                    // HC draw price 10 (GameConfig 30)
 		Assert.Contains("设置2号角色上阵！", run);               // SetDebutCharacters answered through its handler
 		Assert.DoesNotContain("[Exception]", run);

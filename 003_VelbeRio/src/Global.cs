@@ -155,8 +155,8 @@ public static class Global
     //服务器关卡数据的状态
     public enum ServersGateStatus
     {
-        Unlock = 0,
-        Pass = 1,
+        Pass = 0,
+        Unlock = 1,
     }
 
     //关卡评价，从低到高

@@ -42,11 +42,7 @@ public sealed class GameActions
 
 			// 玩家数据 (pd.do)
 			case "PD_PlayerData": return new PlayerDataBack_ { PlayerData = pd };
-			// PlayerGate (PlayerGate.cs:32) reads the last entry of each difficulty whose Status is not 1 as the last gate
-			// cleared: here the cleared gates go as 0 and the open ones as 1, the reverse of Global.ServersGateStatus that
-			// the kept data and the settlement's gateData (Gate.SetGateData) use.
-			case "PD_GateData": return With(new GateDataBack_(), b => b.GateDataList.AddRange(user.Gates.Select(g => new GateData_ { chapterId = g.chapterId,
-				gateId = g.gateId, Difficulty = g.Difficulty, GateOrder = g.GateOrder, Star = g.Star, Appraise = g.Appraise, Status = g.Status == (int)Global.ServersGateStatus.Pass ? 0 : 1 })));
+			case "PD_GateData": return With(new GateDataBack_(), b => b.GateDataList.AddRange(user.Gates));
 			case "PD_GateProgress":
 				return With(new GateProgressBack_(), b => b.GateProgressList.AddRange(user.Gates.Where(g => g.Status == (int)Global.ServersGateStatus.Pass)
 					.GroupBy(g => g.Difficulty).Select(g => g.Last()).Select(g => new GateProgress_ { Difficulty = g.Difficulty, ChapterId = g.chapterId, GateOrder = g.GateOrder })));
@@ -117,7 +113,6 @@ public sealed class GameActions
 				{
 					pd.Player_Strength -= cost;
 					back.fightRecordid = ++user.FightRecordId;
-					user.FightResurrections = 0;
 					// The bought ready items go into this fight, as PlayerItem.ResetBattleReady uses them up offline.
 					user.RandomReadyItem = 0;
 					user.FixedReadyItems.Clear();
@@ -133,22 +128,8 @@ public sealed class GameActions
 			}
 			case "Gate_Settlement": return Settle(user, Read<GateSettlementSend_>(body));
 			case "Gate_Resurrection":
-			{
-				GetGateResurrectionBack_ back = new GetGateResurrectionBack_ { PlayerData = pd, ResultInfo = new Result() };
-				// As UIBattle offers it: while the free revival cools down (ResurrectionFreeCD > 0) it costs the HC
-				// price shown; otherwise it is the one bought through the payment SDK and costs no HC.
-				int cost = pd.Player_ResurrectionFreeCD > 0 ? PlayerShop.GetResurrectionCostByTime(user.FightResurrections + 1) : 0;
-				if (pd.Player_HC < cost)
-				{
-					back.ResultInfo = Refuse(121);
-				}
-				else
-				{
-					pd.Player_HC -= cost;
-					user.FightResurrections++;
-				}
-				return back;
-			}
+				// The revive bought through the payment SDK: the gate goes on, nothing is charged here.
+				return new GetGateResurrectionBack_ { PlayerData = pd, ResultInfo = new Result() };
 			case "Gate_Sweep": return Sweep(user, Read<SweepGateSend_>(body));
 
 			// 战前准备道具 (rd.do): price Tab_Item.GetResNumber in gold

@@ -22,7 +22,6 @@ public sealed class User
 	public List<CharacterAttributeYW_> Characters { get; set; } = new List<CharacterAttributeYW_>();
 	public bool FirstDiamondDrawDone { get; set; }
 	public int FightRecordId { get; set; }
-	public int FightResurrections { get; set; }
 	/// <summary>The last uploaded SaveData_ (protobuf, base64) and its Data_Versions.</summary>
 	public string CloudSave { get; set; }
 	public string CloudVersion { get; set; } = "0";

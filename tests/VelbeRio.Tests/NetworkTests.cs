@@ -26,8 +26,8 @@ public class NetworkTests : IDisposable
 	/// both characters bought.</summary>
 	const string User = """
 		{ "PlayerData": { "Player_TeachType": 6, "Player_Gold": 5000, "Player_HC": 500, "Player_Strength": 60, "Player_SelectTempId": 1, "GateTotalStar": 3 },
-		  "Gates": [ { "chapterId": 1, "gateId": 1101, "Difficulty": 0, "GateOrder": 0, "Star": 3, "Appraise": 5, "Status": 1 },
-		             { "chapterId": 1, "gateId": 1102, "Difficulty": 0, "GateOrder": 1, "Status": 0 } ],
+		  "Gates": [ { "chapterId": 1, "gateId": 1101, "Difficulty": 0, "GateOrder": 0, "Star": 3, "Appraise": 5, "Status": 0 },
+		             { "chapterId": 1, "gateId": 1102, "Difficulty": 0, "GateOrder": 1, "Status": 1 } ],
 		  "MaterialItems": [ { "saveId": 8000, "ItemId": 8000, "Num": 12, "isUnlock": 1 } ],
 		  "Characters": [ { "id": 1, "Level": 1, "isbuy": 1 }, { "id": 2, "Level": 1, "isbuy": 1 } ] }
 		""";

@@ -33,7 +33,6 @@ namespace UnityEngine
 		{
 			m_Clip = clip;
 			speed = 1f;
-			weight = 1f;
 			wrapMode = clip.wrapMode;
 		}
 
@@ -48,8 +47,6 @@ namespace UnityEngine
 		public float speed { get; set; }
 
 		public bool enabled { get; set; }
-
-		internal float weight { get; set; }
 
 		internal WrapMode wrapMode { get; set; }
 	}

@@ -48,12 +48,6 @@ namespace UnityEngine
 			set { m_Orthographic = value; }
 		}
 
-		internal float orthographicSize
-		{
-			get { return m_OrthographicSize; }
-			set { m_OrthographicSize = value; }
-		}
-
 		public float nearClipPlane
 		{
 			get { return m_NearClipPlane; }

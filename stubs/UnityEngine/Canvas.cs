@@ -18,16 +18,9 @@ namespace UnityEngine
 	/// <summary>Decides whether taps reach the controls below it (see EngineHost.Click).</summary>
 	public sealed class CanvasGroup : Behaviour
 	{
-		internal float m_Alpha = 1f;
 		internal bool m_Interactable = true;
 		internal bool m_BlocksRaycasts = true;
 		internal bool m_IgnoreParentGroups;
-
-		internal float alpha
-		{
-			get { return m_Alpha; }
-			set { m_Alpha = Mathf.Clamp01(value); }
-		}
 
 		internal bool interactable
 		{

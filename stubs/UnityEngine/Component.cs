@@ -98,7 +98,7 @@ namespace UnityEngine
 
 		public Coroutine StartCoroutine(IEnumerator routine)
 		{
-			return Scheduler.StartCoroutine(this, routine, null);
+			return Scheduler.StartCoroutine(this, routine);
 		}
 
 		public void Invoke(string methodName, float time)

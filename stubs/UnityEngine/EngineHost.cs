@@ -374,22 +374,6 @@ namespace UnityEngine
 			return (s ?? "").Replace("\r\n", "\n").Replace("\n", "\\n");
 		}
 
-		/// <summary>The application loses (true) or regains (false) the foreground:
-		/// OnApplicationFocus and OnApplicationPause to every component.</summary>
-		public static void Pause(bool paused)
-		{
-			if (paused)
-			{
-				World.Broadcast("OnApplicationFocus", false, true);
-				World.Broadcast("OnApplicationPause", true, true);
-			}
-			else
-			{
-				World.Broadcast("OnApplicationPause", false, true);
-				World.Broadcast("OnApplicationFocus", true, true);
-			}
-		}
-
 		/// <summary>OnApplicationQuit to every component, the scene torn down (OnDisable, OnDestroy), PlayerPrefs saved.</summary>
 		public static void Quit()
 		{

@@ -6,7 +6,6 @@ namespace UnityEngine
 {
 	public enum RigidbodyConstraints
 	{
-		None = 0,
 		FreezePositionX = 2,
 		FreezePositionY = 4,
 		FreezePositionZ = 8,
@@ -135,13 +134,6 @@ namespace UnityEngine
 			set { m_Height = value; }
 		}
 
-		/// <summary>The axis of the capsule: 0 x, 1 y, 2 z.</summary>
-		internal int direction
-		{
-			get { return m_Direction; }
-			set { m_Direction = value; }
-		}
-
 		internal override void LocalBox(out Vector3 center, out Vector3 size)
 		{
 			center = m_Center;
@@ -171,18 +163,6 @@ namespace UnityEngine
 		{
 			get { return m_AngularVelocity; }
 			set { m_AngularVelocity = value; }
-		}
-
-		internal float mass
-		{
-			get { return m_Mass; }
-			set { m_Mass = value; }
-		}
-
-		internal bool isKinematic
-		{
-			get { return m_IsKinematic; }
-			set { m_IsKinematic = value; }
 		}
 
 		public bool useGravity
@@ -233,17 +213,10 @@ namespace UnityEngine
 	{
 		internal Collider m_Collider;
 		internal float m_Distance;
-		internal Vector3 m_Normal;
 
 		public Vector3 point { get; set; }
 
 		public Collider collider => m_Collider;
-
-		internal float distance => m_Distance;
-
-		internal Vector3 normal => m_Normal;
-
-		internal Transform transform => m_Collider?.transform;
 	}
 
 	public class Collision
@@ -256,10 +229,6 @@ namespace UnityEngine
 		}
 
 		public Collider collider => m_Collider;
-
-		internal GameObject gameObject => m_Collider.gameObject;
-
-		internal Transform transform => m_Collider.transform;
 	}
 
 	public class Physics
@@ -392,9 +361,9 @@ namespace UnityEngine
 				{
 					continue;
 				}
-				if (c.bounds.IntersectRay(ray, out float distance, out Vector3 normal) && distance <= maxDistance)
+				if (c.bounds.IntersectRay(ray, out float distance) && distance <= maxDistance)
 				{
-					hits.Add(new RaycastHit { m_Collider = c, m_Distance = distance, m_Normal = normal, point = ray.GetPoint(distance) });
+					hits.Add(new RaycastHit { m_Collider = c, m_Distance = distance, point = ray.GetPoint(distance) });
 				}
 			}
 			hits.Sort((x, y) => x.m_Distance.CompareTo(y.m_Distance));

@@ -151,12 +151,6 @@ namespace UnityEngine
 			set { m_Enabled = value; }
 		}
 
-		internal Material[] sharedMaterials
-		{
-			get { return m_SharedMaterials; }
-			set { m_SharedMaterials = value ?? new Material[0]; }
-		}
-
 		public Material sharedMaterial
 		{
 			get

@@ -78,8 +78,6 @@ namespace UnityEngine
 			set { rotation = Quaternion.Normalize(FromToRotation(Vector3.right, value)); }
 		}
 
-		internal Vector3 up => rotation * Vector3.up;
-
 		static Quaternion FromToRotation(Vector3 from, Vector3 to)
 		{
 			Vector3 a = from.normalized, b = to.normalized;

@@ -108,8 +108,6 @@ namespace UnityEngine
 
 		public byte[] bytes => isDone ? m_Bytes : new byte[0];
 
-		internal string text => Resources.Decode(bytes);
-
 		/// <summary>The response headers, keys upper case, with "STATUS" the status line.</summary>
 		public Dictionary<string, string> responseHeaders => isDone ? new Dictionary<string, string>(m_Headers) : new Dictionary<string, string>();
 

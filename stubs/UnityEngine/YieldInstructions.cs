@@ -26,7 +26,6 @@ namespace UnityEngine
 	{
 		internal MonoBehaviour m_Owner;
 		internal IEnumerator m_Routine;
-		internal string m_Name;
 		internal bool m_Done;
 		internal int m_YieldFrame;
 		internal double m_WaitUntil;

@@ -87,7 +87,7 @@ namespace UnityEngine
 				object result = m.Invoke(target, args);
 				if (result is IEnumerator routine && target is MonoBehaviour mb)
 				{
-					Scheduler.StartCoroutine(mb, routine, name);
+					Scheduler.StartCoroutine(mb, routine);
 				}
 			}
 			catch (TargetInvocationException e)

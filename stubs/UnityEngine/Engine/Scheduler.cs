@@ -24,7 +24,7 @@ namespace UnityEngine
 			s_Invokes.Clear();
 		}
 
-		internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator routine, string name)
+		internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator routine)
 		{
 			if (routine == null)
 			{
@@ -35,7 +35,7 @@ namespace UnityEngine
 				Debug.LogError("Coroutine couldn't be started because the the game object '" + owner.name + "' is inactive!");
 				return null;
 			}
-			Coroutine c = new Coroutine { m_Owner = owner, m_Routine = routine, m_Name = name };
+			Coroutine c = new Coroutine { m_Owner = owner, m_Routine = routine };
 			s_Coroutines.Add(c);
 			Step(c);
 			return c;
@@ -87,7 +87,7 @@ namespace UnityEngine
 					c.m_WaitFor = y;
 					break;
 				case IEnumerator nested:
-					c.m_WaitFor = StartCoroutine(c.m_Owner, nested, null);
+					c.m_WaitFor = StartCoroutine(c.m_Owner, nested);
 					break;
 			}
 		}

@@ -9,12 +9,6 @@ namespace UnityEngine
 		Vector3 m_Center;
 		Vector3 m_Extents;
 
-		internal Bounds(Vector3 center, Vector3 size)
-		{
-			m_Center = center;
-			m_Extents = size * 0.5f;
-		}
-
 		public Vector3 center
 		{
 			get { return m_Center; }
@@ -26,8 +20,6 @@ namespace UnityEngine
 			get { return m_Extents; }
 			set { m_Extents = value; }
 		}
-
-		internal Vector3 size => m_Extents * 2f;
 
 		public Vector3 min
 		{
@@ -61,14 +53,12 @@ namespace UnityEngine
 
 		/// <summary>Slab test: distance along the ray to the first face it enters, or false when the
 		/// ray misses or starts inside.</summary>
-		internal bool IntersectRay(Ray ray, out float distance, out Vector3 normal)
+		internal bool IntersectRay(Ray ray, out float distance)
 		{
 			distance = 0f;
-			normal = Vector3.zero;
 			Vector3 lo = min, hi = max, o = ray.origin, d = ray.direction;
 			float tEnter = float.NegativeInfinity, tExit = float.PositiveInfinity;
 			int enterAxis = -1;
-			float enterSign = 0f;
 			for (int axis = 0; axis < 3; axis++)
 			{
 				float oa = axis == 0 ? o.x : axis == 1 ? o.y : o.z;
@@ -84,19 +74,16 @@ namespace UnityEngine
 					continue;
 				}
 				float t1 = (la - oa) / da, t2 = (ha - oa) / da;
-				float sign = -1f;
 				if (t1 > t2)
 				{
 					float t = t1;
 					t1 = t2;
 					t2 = t;
-					sign = 1f;
 				}
 				if (t1 > tEnter)
 				{
 					tEnter = t1;
 					enterAxis = axis;
-					enterSign = sign;
 				}
 				tExit = Math.Min(tExit, t2);
 			}
@@ -105,7 +92,6 @@ namespace UnityEngine
 				return false;
 			}
 			distance = tEnter;
-			normal = new Vector3(enterAxis == 0 ? enterSign : 0f, enterAxis == 1 ? enterSign : 0f, enterAxis == 2 ? enterSign : 0f);
 			return true;
 		}
 
@@ -129,11 +115,6 @@ namespace UnityEngine
 			m_Width = width;
 			m_Height = height;
 		}
-
-		internal float x => m_X;
-		internal float y => m_Y;
-		internal float width => m_Width;
-		internal float height => m_Height;
 
 		public bool Contains(Vector2 point)
 		{

@@ -7,7 +7,6 @@ namespace UnityEngine.UI
 	public abstract class Graphic : UIBehaviour, IEngineTick
 	{
 		internal Color m_Color = Color.white;
-		internal bool m_RaycastTarget = true;
 		[System.NonSerialized]
 		float m_FadeFrom;
 		[System.NonSerialized]
@@ -23,12 +22,6 @@ namespace UnityEngine.UI
 		{
 			get { return m_Color; }
 			set { m_Color = value; }
-		}
-
-		internal bool raycastTarget
-		{
-			get { return m_RaycastTarget; }
-			set { m_RaycastTarget = value; }
 		}
 
 		public RectTransform rectTransform => (RectTransform)transform;
@@ -106,12 +99,5 @@ namespace UnityEngine.UI
 
 	public class RawImage : MaskableGraphic
 	{
-		internal Texture m_Texture;
-
-		internal Texture texture
-		{
-			get { return m_Texture; }
-			set { m_Texture = value; }
-		}
 	}
 }

@@ -135,12 +135,6 @@ namespace UnityEngine.UI
 		[NonSerialized]
 		internal readonly List<Toggle> m_Toggles = new List<Toggle>();
 
-		internal bool allowSwitchOff
-		{
-			get { return m_AllowSwitchOff; }
-			set { m_AllowSwitchOff = value; }
-		}
-
 		internal void Register(Toggle toggle)
 		{
 			if (!m_Toggles.Contains(toggle))
@@ -177,30 +171,6 @@ namespace UnityEngine.UI
 		internal bool m_WholeNumbers;
 		internal float m_Value;
 		internal SliderEvent m_OnValueChanged = new SliderEvent();
-
-		internal float minValue
-		{
-			get { return m_MinValue; }
-			set { m_MinValue = value; }
-		}
-
-		internal float maxValue
-		{
-			get { return m_MaxValue; }
-			set { m_MaxValue = value; }
-		}
-
-		internal bool wholeNumbers
-		{
-			get { return m_WholeNumbers; }
-			set { m_WholeNumbers = value; }
-		}
-
-		internal SliderEvent onValueChanged
-		{
-			get { return m_OnValueChanged; }
-			set { m_OnValueChanged = value ?? new SliderEvent(); }
-		}
 
 		/// <summary>A prefab's value is stored as it is, without events.</summary>
 		bool IJsonFields.ReadJson(string key, JsonElement value, JsonLoader loader)
@@ -247,19 +217,11 @@ namespace UnityEngine.UI
 		internal string m_Text = "";
 		internal SubmitEvent m_OnEndEdit = new SubmitEvent();
 		internal OnChangeEvent m_OnValueChanged = new OnChangeEvent();
-		[NonSerialized]
-		bool m_Focused;
 
 		internal SubmitEvent onEndEdit
 		{
 			get { return m_OnEndEdit; }
 			set { m_OnEndEdit = value ?? new SubmitEvent(); }
-		}
-
-		internal OnChangeEvent onValueChanged
-		{
-			get { return m_OnValueChanged; }
-			set { m_OnValueChanged = value ?? new OnChangeEvent(); }
 		}
 
 		/// <summary>A prefab's text is stored as it is, without events.</summary>
@@ -289,17 +251,14 @@ namespace UnityEngine.UI
 			}
 		}
 
-		internal bool isFocused => m_Focused;
-
+		/// <summary>There is no keyboard to focus here.</summary>
 		public void ActivateInputField()
 		{
-			m_Focused = true;
 		}
 
-		/// <summary>The user ends the edit: focus leaves and onEndEdit runs with the text.</summary>
+		/// <summary>The user ends the edit: onEndEdit runs with the text.</summary>
 		internal void Submit()
 		{
-			m_Focused = false;
 			m_OnEndEdit.Invoke(m_Text);
 		}
 	}

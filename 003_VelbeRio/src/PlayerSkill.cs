@@ -202,6 +202,7 @@ public class PlayerSkill
             }
             CharacteBuyInitiativeSlot[i] = GlobalFunction.StringToIntList(PlayerCharactersInfo.Inst().LoadBuyInitiativeSkillSlot(i + 1));
 		}
+        playerData.playerItem.RecoverinitiativeItemList();
 		initiativeSkillBookInfo = CharacteinitiativeSkillBook[NowSkillID - 1];
         buyInitiativeSlot = GlobalFunction.StringToIntList(PlayerData.Inst.GetWithDecrypt(DataKey.BuyInitiativeSkillSlot));
 	}

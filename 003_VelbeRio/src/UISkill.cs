@@ -652,8 +652,10 @@ public class UISkill : UIControl
     //秘籍多级排序
     private List<ItemBookInfo> SortPasstiveSkillItem(List<ItemBookInfo> list)
     {
-        List<ItemBookInfo> sortList = list;
+        List<ItemBookInfo> sortList = new List<ItemBookInfo>(list);
         sortList.Sort(ComparePasstiveSkill);
+        list.Clear();
+        list.AddRange(sortList);
         return list;
     }
 

@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Linq;
+using System.Text.RegularExpressions;
 using System.Threading;
 using UnityEngine;
 using Xunit;
@@ -40,13 +42,18 @@ public class HubScreen2Tests
 	[Fact]
 	public void SkillsUpgradeShortBuyEquipAndUnpaidUnlock()
 	{
-		string dir = Profile(1000, 100);
+		string dir = Profile(1000, 100, PlayerTeach.Type.PasstiveSkill,      // 破军专注 owned and equipped, two more books unlocked
+			(DataKey.PasstiveItemInfo.ToString(), "3201,0,1,0|3202,0,1,0|3203,0,0,0|3204,0,0,0|3205,0,0,0|3315,1,1,0"),
+			("Character1" + DataKey.PasstiveSkill, "115,0,0,0,0,0"));
 		string run = PlayerRun.Run(dir, "frames 100", "click Btn_GotoSkill", "frames 2",
 			"click InitiativeSkill/Grid/00/LvUp", "click InitiativeSkill/Grid/00/LvUp", "frames 2", "screen UI_Shop(Clone)/ShortBuy",
 			"click ShortBuy/OK", "frames 2", "click ShortBuy/Close", "screen UI_Skill(Clone)/InitiativeSkill/Grid/00",
 			"click InitiativeSkill/Grid/01/Equip", "click EquipInitiativePanel/Skill1", "frames 2", "screen UI_Skill(Clone)/InitiativeSkill/Grid/01",
-			"click InitiativeSkill/Grid/03/Lock", "click BuyConfirm/OK", "frames 2", "click BuyConfirm/OK", "frames 2", "screen UI_Tips(Clone)", "quit");
+			"click InitiativeSkill/Grid/03/Lock", "click BuyConfirm/OK", "frames 2", "click BuyConfirm/OK", "frames 2", "screen UI_Tips(Clone)",
+			"click Tabs/SecretTab", "frames 2", "screen UI_Skill(Clone)/PasstiveSkill/Grid", "quit");
 		Assert.DoesNotContain("[Exception]", run);
+		string grid = run.Substring(run.IndexOf("> screen UI_Skill(Clone)/PasstiveSkill/Grid"));
+		Assert.Equal(new[] { "破军专注", "攻击专注", "防御专注" }, Regex.Matches(grid, "Name \"(.*)\"").Select(m => m.Groups[1].Value));
 		Assert.Contains("HcNum \"8\"", run);                       // 4 pages short × MaterialPrice[0] 2 HC
 		Assert.Contains("Name \"罗汉拳 3级\"", run);
 		Assert.Contains("LvMax", run);
@@ -55,6 +62,21 @@ public class HubScreen2Tests
 		Assert.Equal("92", PlayerRun.ReadPref(dir, DataKey.PlayerHC.ToString()));
 		Assert.Equal("850", PlayerRun.ReadPref(dir, DataKey.PlayerGold.ToString()));
 		Assert.StartsWith("2,", PlayerRun.ReadPref(dir, "Character1" + DataKey.InitiativeSkill));
+	}
+
+	[Fact]
+	public void SettlementLevelUpUnlocksTheHerosBookAndQueuesItsTip()
+	{
+		string dir = Profile(0, 0, PlayerTeach.Type.PasstiveSkill, (DataKey.GateAppraise.ToString(), "|1101-3"),
+			(DataKey.GateProgress.ToString(), "Normal-1-0|Hard-0-0|Master-0-0"));
+		string[] wave = new[] { "click Right", "wait 2", "click Stop" }.Concat(Enumerable.Repeat(new[] { "click Attack", "wait 0.5" }, 12).SelectMany(c => c)).ToArray();
+		string run = PlayerRun.Run(dir, new[] { "frames 100", "type GmCommand/Input addexp 999", "click Btn_GotoGate", "frames 5",   // Lv 5, 299/300
+			"click Gate_1_1102", "click Btn_EnterGate", "frames 5", "click Btn_Fight", "wait 3" }.Concat(Enumerable.Repeat(wave, 9).SelectMany(w => w))
+			.Concat(new[] { "wait 6", "screen UI_Settlement(Clone)/Victory/Exp", "click BackToChooseLevel", "wait 3",
+				"click Btn_Confirm", "frames 2", "click Btn_Confirm", "frames 2", "screen UI_Tips(Clone)", "quit" }).ToArray());
+		Assert.Contains("Level \"等级 6\"", run);
+		Assert.Contains("SkillName \"伏虎腿 1级\"", run);     // after the tips of 攻击专注 (gate 1101) and 金刚掌 (Lv 3)
+		Assert.EndsWith("2131,1,1,0", PlayerRun.ReadPref(dir, "Character1" + DataKey.InitiativeItemInfo));
 	}
 
 	[Fact]

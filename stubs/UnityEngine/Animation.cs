@@ -17,12 +17,24 @@ namespace UnityEngine
 	{
 	}
 
-	/// <summary>Art the code only names: a clip is a name and a length (seconds).</summary>
+	/// <summary>Art the code only names: a clip is a name and a length (seconds), with the events an Animator
+	/// state sends ("events": [{"functionName": "AnimationOver", "time": 0.5}]).</summary>
 	public sealed class AnimationClip : Object
 	{
 		public float length { get; internal set; }
 
 		internal WrapMode wrapMode { get; set; }
+
+		internal AnimationEvent[] events { get; set; } = new AnimationEvent[0];
+	}
+
+	/// <summary>A clip's call of a method by name on the animated object at a time of the clip.</summary>
+	[Serializable]
+	internal sealed class AnimationEvent
+	{
+		internal string functionName { get; set; }
+
+		internal float time { get; set; }
 	}
 
 	public sealed class AnimationState : TrackedReference

@@ -29,8 +29,8 @@ namespace UnityEngine
 		public AnimationClip[] animationClips => m_Clips;
 	}
 
-	/// <summary>In a prefab: "states": ["Idle", {"name": "Attack", "length": 0.8}] (a state without a length
-	/// lasts 1 s, as an empty Unity state does). A state that is played becomes known too.</summary>
+	/// <summary>In a prefab: "states": ["Idle", {"name": "Attack", "length": 0.8, "events": […]}] (a state without a
+	/// length lasts 1 s, as an empty Unity state does). A state that is played becomes known too.</summary>
 	public sealed class Animator : Behaviour, IEngineTick, IJsonFields
 	{
 		internal List<AnimationClip> m_States = new List<AnimationClip>();
@@ -148,7 +148,17 @@ namespace UnityEngine
 		{
 			if (m_Current != null)
 			{
+				AnimationClip clip = m_Current;
+				float from = m_Time;
 				m_Time += (m_UpdateMode == AnimatorUpdateMode.UnscaledTime ? Time.unscaledDeltaTime : Time.deltaTime) * m_Speed;
+				// The state's events passed in this step, until one of them plays another state.
+				foreach (AnimationEvent e in clip.events)
+				{
+					if (m_Current == clip && e.time > from && e.time <= m_Time)
+					{
+						gameObject.SendMessage(e.functionName);
+					}
+				}
 			}
 		}
 	}

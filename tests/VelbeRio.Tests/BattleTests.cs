@@ -26,7 +26,8 @@ public class BattleTests
 		"click Right", "wait 8", "screen UI_Tips(Clone)",
 		"click BigSkill", "click Stop", "wait 0.5", "click Attack", "wait 0.5", "click Attack", "wait 0.5", "click Attack",
 		"wait 0.5", "click Attack", "wait 0.5", "click Attack", "wait 0.5", "click Attack", "wait 6",
-		"screen UI_Settlement(Clone)", "click BackToChooseLevel", "wait 3", "quit",
+		"screen UI_Settlement(Clone)", "click Victory/Reward/Grid/Drop_2", "frames 1", "screen UI_Item(Clone)",
+		"click UI_Item(Clone)/Btn_Close", "wait 1.1", "click BackToChooseLevel", "wait 3", "quit",
 	};
 
 	[Fact]
@@ -48,6 +49,8 @@ public class BattleTests
 		Assert.Contains("      Star3\n        Text", settlement);
 		Assert.Contains("AddExp \"+31\"", settlement);
 		Assert.Contains("Num \"72\"", settlement);
+		// A drop's info: the item row's name and the count now owned.
+		Assert.Matches("Loot\n    Name \"武学残页\"\n    Description \"用于提升技能等级的材料。\"\n    Num \"拥有：[12]\"", settlement);
 
 		Assert.Equal("|1101-" + (int)Global.GateAppraise.B, PlayerRun.ReadPref(dir, DataKey.GateAppraise.ToString()));
 		Assert.Equal("|1-N-0-2", PlayerRun.ReadPref(dir, DataKey.GateStar.ToString()));
@@ -127,6 +130,30 @@ public class BattleTests
 	static float Damage(Actor sender, Actor accepter, ActorData data, string crit, string breakCoef)
 	{
 		return GlobalFunction.ApplyDamage(sender, accepter, data, "30", "1", "50", "0", crit, "0", breakCoef, "0", "0", "0", "0", "0", null, null, null, null, null);
+	}
+
+	[Fact]
+	public void DodgeMovesTheHeroOutOfReach()
+	{
+		StartBattle();
+		Spawner spawner = new GameObject("Spawner").AddComponent<Spawner>();
+		spawner.m_myselfPos = new GameObject("MyselfPos");
+		Spawner.Active = spawner;
+		spawner.BeginBattle();
+		Actor hero = spawner.GetHeroActor();
+		EngineHost.Frames(1);
+		Vector3 start = hero.Position, forward = hero.transform.forward;
+		hero.UseSkill(hero.m_aiManager.GetCommandSkillIndexBySkillItemId(PlayerData.Inst.playerSkill.dodgeItemId));
+
+		// Dodge 1102 plays its clip "dodge" (0.5 s), moving 10 a second along the facing, on the layer no hit seeks.
+		EngineHost.Wait(0.25f);
+		Assert.InRange(Vector3.Dot(hero.Position - start, forward), 2f, 3f);
+		Assert.Equal(Global.LAYER_MYSELF_SPECIAL, hero.gameObject.layer);
+		// At the clip's end the dodge is over, about 5 on, hittable again.
+		EngineHost.Wait(0.5f);
+		Assert.InRange(Vector3.Dot(hero.Position - start, forward), 4.5f, 5f);
+		Assert.Equal(Global.LAYER_MYSELF, hero.gameObject.layer);
+		Assert.Equal(-1, hero.GetCurActiveSkillID());
 	}
 
 	[Fact]

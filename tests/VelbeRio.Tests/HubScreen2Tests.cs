@@ -145,7 +145,7 @@ public class HubScreen2Tests
 	public void TitleStoryPagesOnAClick()
 	{
 		string dir = Profile(0, 0, PlayerTeach.Type.PasstiveSkill, (DataKey.GateAppraise.ToString(), "|1102-3"));
-		string run = PlayerRun.Run(dir, "frames 100", "click Btn_GotoGate", "frames 5", "screen UI_Story(Clone)", "key Mouse0", "wait 3",
+		string run = PlayerRun.Run(dir, "frames 200", "click Btn_GotoGate", "frames 5", "screen UI_Story(Clone)", "key Mouse0", "wait 3",
 			"screen UI_Story(Clone)", "key Mouse0", "wait 3", "screen UI_Story(Clone)", "quit");
 		Assert.Contains("Bottom \"少年林峰自幼在少林寺习武。\"", run);
 		Assert.Contains("Bottom \"这一天，他下山闯荡江湖。\"", run);
@@ -173,7 +173,7 @@ public class HubScreen2Tests
 		Assert.Contains("blocked by CanvasGroup on UIManager(Clone)/UI_Main(Clone)", run);
 		Assert.Equal(((int)PlayerTeach.Type.EnterGate).ToString(), PlayerRun.ReadPref(dir, DataKey.TeachType.ToString()));
 		PlayerRun.Run(dir, "frames 100", "click Btn_GotoDraw", "frames 30", "click OneDiamond", "frames 5", "click Tip/OK", "frames 30",
-			"click Close", "frames 30", "type GmCommand/Input addexp 100", "click Btn_GotoSkill", "frames 30", "click Tabs/SecretTab", "frames 30",
+			"click Close", "frames 30", "click Btn_GotoSkill", "frames 30", "click Tabs/SecretTab", "frames 30",
 			"click PasstiveSkill/Grid/00/Select", "frames 30", "click PSInfoPanel/UpgradeBtn", "frames 30", "click PSLevelUpPanel/HandUpBtn",
 			"frames 30", "click PSInfoPanel/EquipBtn", "frames 30", "click EquipPasstivePanel/Skill1", "frames 30", "quit");
 		Assert.Equal(((int)PlayerTeach.Type.PasstiveSkill).ToString(), PlayerRun.ReadPref(dir, DataKey.TeachType.ToString()));
@@ -197,8 +197,9 @@ public class HubScreen2Tests
 		Assert.Equal(PlayerItem.UpgradeResult.NEED_DEKARON, items.UpgradeSkillItem(12));
 		ItemBookInfo passive = items.GetItemBookInfoByID(115);
 		passive.itemInfo.num = 1;
+		Assert.Equal(PlayerItem.UpgradeResult.OK, items.UpgradeSkillItem(115));   // LV 1 to 2: the cap is level 1 × UpgradePasstiveSkillFixedParam 2
 		Assert.Equal(PlayerItem.UpgradeResult.OVER_PLAYER_LEVEL, items.UpgradeSkillItem(115));
-		Assert.Equal(1040 - 50 - 100 - 50, player.Gold);
+		Assert.Equal(1040 - 50 - 100 - 50 - 100, player.Gold);
 		Assert.Equal(0, items.GetMaterialNum(4001));
 		UnityEngine.Object.DestroyImmediate(skillScreen);
 	}

@@ -50,10 +50,13 @@ public class NetworkTests : IDisposable
 		// Gate_Goto's reply reaches UIReady (SelectChapterTest makes the UI roots first) and Gate.cs finds the level select.
 		Assert.DoesNotContain("[Exception]", run);
 
-		// A restart opens the main menu, with the gold the battle won, and no tutorial gate again.
-		run = PlayerRun.RunWith(server.Options, dir, "wait 5", "screen UI_Main(Clone)/Gold", "quit");
+		// A restart opens the main menu, with the gold the battle won, and no tutorial gate again; the server's gate data
+		// has 1101 cleared, so the level select preselects 1102.
+		run = PlayerRun.RunWith(server.Options, dir, "wait 5", "screen UI_Main(Clone)/Gold", "click UI_Main(Clone)/Btn_GotoGate", "wait 1",
+			"screen GateInfo/Name", "quit");
 		Assert.Contains("Gold \"172\"", run);
 		Assert.DoesNotContain("Gate_Goto", run);
+		Assert.Contains("Name \"竹林伏击\"", run);
 	}
 
 	[Fact]

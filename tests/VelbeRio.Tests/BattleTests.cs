@@ -16,7 +16,7 @@ public class BattleTests
 	static readonly string Scenes = Path.Combine(AppContext.BaseDirectory, "Scenes");
 
 	/// <summary>The taps that win gate 1101 on a new profile: the two lines of talk, then each wave as its hint comes.</summary>
-	static readonly string[] WinTutorial =
+	internal static readonly string[] WinTutorial =
 	{
 		"frames 150", "click Next", "frames 5", "click Next", "frames 60", "screen UI_Tips(Clone)",
 		"click Right", "wait 8", "screen UI_Tips(Clone)",
@@ -65,18 +65,12 @@ public class BattleTests
 	[Fact]
 	public void DeathOffersAnUnpaidReviveAndGivingUpShowsTheDefeat()
 	{
-		string dir = PlayerRun.NewDataDir();
-		PlayerRun.MakeProfile(dir, () =>
+		string dir = HubScreenTests.Profile(d =>
 		{
-			PlayerData.m_Inst = null;
-			PlayerData d = PlayerData.Inst;
-			d.SaveWithEncrypt(DataKey.TeachType, (int)PlayerTeach.Type.PasstiveSkill);
-			d.playerGate.SetSelectGateData(1, 0, 1101, (int)Global.GameDifficulty.Normal);
-			d.playerGate.Save();
+			HubScreenTests.Pass(d, 0, 1101, (int)Global.GateAppraise.B, 2, "1,2");
 			d.AddHC(5);
 			d.SavePlayerData();
 		});
-		PlayerData.m_Inst = null;
 		// Gate 1102: the hero walks up to the first wave and stands until it falls.
 		string output = PlayerRun.Run(dir, "frames 200", "click Btn_GotoGate", "frames 5", "click GateInfo/Btn_EnterGate", "frames 5",
 			"click Btn_Fight", "wait 3", "frames 150", "click Right", "wait 8", "click Stop", "wait 14",

@@ -14,7 +14,7 @@ public class HubScreenTests
 	static readonly string Res = Path.Combine(AppContext.BaseDirectory, "Resources");
 
 	/// <summary>A finished-tutorial profile, then the test's own saves through PlayerData.</summary>
-	static string Profile(Action<PlayerData> save)
+	internal static string Profile(Action<PlayerData> save)
 	{
 		string dir = PlayerRun.NewDataDir();
 		PlayerRun.MakeProfile(dir, () =>
@@ -43,7 +43,7 @@ public class HubScreenTests
 	}
 
 	/// <summary>A won gate as the settlement saves it.</summary>
-	static void Pass(PlayerData d, int order, int gateId, int appraise, int stars, string starInfo)
+	internal static void Pass(PlayerData d, int order, int gateId, int appraise, int stars, string starInfo)
 	{
 		d.playerGate.SetSelectGateData(1, order, gateId, (int)Global.GameDifficulty.Normal);
 		d.playerGate.CurrentGateAppraise = appraise;

@@ -3,6 +3,7 @@ using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Text.RegularExpressions;
@@ -37,13 +38,9 @@ public class NetworkTests : IDisposable
 	{
 		using Server server = new Server(null);
 		string dir = Dir();
-		// The taps of BattleTests.WinTutorial: the talk, then each wave as its hint comes.
-		string run = PlayerRun.RunWith(server.Options, dir, "frames 150", "click Next", "frames 5", "click Next", "frames 60",
-			"click Right", "wait 8", "click Attack", "click Stop", "wait 0.5", "click Attack", "wait 0.5", "click Attack", "wait 0.5", "click Attack", "wait 1",
-			"click Right", "wait 8", "screen UI_Tips(Clone)", "click Skill1", "click Stop", "wait 0.5", "click Attack", "wait 0.5", "click Attack", "wait 0.5", "click Attack", "wait 1",
-			"click Right", "wait 8", "click BigSkill", "click Stop", "wait 0.5", "click Attack", "wait 0.5", "click Attack", "wait 0.5", "click Attack",
-			"wait 0.5", "click Attack", "wait 0.5", "click Attack", "wait 0.5", "click Attack", "wait 6",
-			"screen UI_Settlement(Clone)/Victory/Exp/AddExp", "click BackToChooseLevel", "wait 3", "screen UI_ChooseLevel(Clone)/Chapter/Name", "quit");
+		// The taps of BattleTests.WinTutorial up to the settlement: the talk, then each wave as its hint comes.
+		string run = PlayerRun.RunWith(server.Options, dir, BattleTests.WinTutorial.TakeWhile(c => c != "screen UI_Settlement(Clone)").Concat(new[]
+			{ "screen UI_Settlement(Clone)/Victory/Exp/AddExp", "click BackToChooseLevel", "wait 3", "screen UI_ChooseLevel(Clone)/Chapter/Name", "quit" }).ToArray());
 		Assert.Contains("Text \"点击技能按钮释放技能\"", run);
 		Assert.Contains("AddExp \"+31\"", run);
 		Assert.Contains("Name \"第一章 初入江湖\"", run);

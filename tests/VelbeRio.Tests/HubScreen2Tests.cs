@@ -86,10 +86,11 @@ public class HubScreen2Tests
 		string run = PlayerRun.Run(dir, "frames 100", "click Btn_GotoCharacter", "frames 2", "click Grid/01", "frames 60",
 			"click SetCharacter", "click BuyDialog/OK", "frames 2", "screen UI_Tips(Clone)", "screen UI_Shop(Clone)/Shop/Tabs",
 			"type GmCommand/Input addhc 300", "click Shop/Close", "click BuyDialog/OK", "frames 2", "click SetCharacter", "frames 2",
-			"screen UI_ChooseCharacter(Clone)/Stats/Name", "quit");
+			"screen UI_ChooseCharacter(Clone)/Stats/Name", "screen UI_ChooseCharacter(Clone)/Grid", "quit");
 		Assert.Contains("Text \"钻石不足\"", run);
 		Assert.Contains("HC [Toggle on]", run);
 		Assert.Contains("Name \"苏瑶\"", run);
+		Assert.Contains("Grid\n  00 [Button]\n    Name \"林峰\"", run);   // both owned: no lock shown
 		Assert.Equal("100", PlayerRun.ReadPref(dir, DataKey.PlayerHC.ToString()));
 		Assert.Equal("2", PlayerRun.ReadPref(dir, DataKey.SelectTempId.ToString()));
 	}

@@ -103,6 +103,17 @@ public class BattleTests
 		return player;
 	}
 
+	/// <summary>StartBattle, then the spawner's own battle start: the selected hero at the start point.</summary>
+	static Actor StartBattleWithHero()
+	{
+		StartBattle();
+		Spawner spawner = new GameObject("Spawner").AddComponent<Spawner>();
+		spawner.m_myselfPos = new GameObject("MyselfPos");
+		Spawner.Active = spawner;
+		spawner.BeginBattle();
+		return spawner.GetHeroActor();
+	}
+
 	/// <summary>A bare actor with the parts ApplyDamage reaches (events, hurt, bind points) and fixed stats.</summary>
 	static Actor NewActor(int unitType, int level, float qingGong, float jiQiao, float liLiang, float yingGong, float faJin, float neiGong)
 	{
@@ -164,12 +175,7 @@ public class BattleTests
 	[Fact]
 	public void DodgeMovesTheHeroOutOfReach()
 	{
-		StartBattle();
-		Spawner spawner = new GameObject("Spawner").AddComponent<Spawner>();
-		spawner.m_myselfPos = new GameObject("MyselfPos");
-		Spawner.Active = spawner;
-		spawner.BeginBattle();
-		Actor hero = spawner.GetHeroActor();
+		Actor hero = StartBattleWithHero();
 		EngineHost.Frames(1);
 		Vector3 start = hero.Position, forward = hero.transform.forward;
 		hero.UseSkill(hero.m_aiManager.GetCommandSkillIndexBySkillItemId(PlayerData.Inst.playerSkill.dodgeItemId));
@@ -188,12 +194,7 @@ public class BattleTests
 	[Fact]
 	public void AppraiseAndStarsFollowTheBattle()
 	{
-		StartBattle();
-		Spawner spawner = new GameObject("Spawner").AddComponent<Spawner>();
-		spawner.m_myselfPos = new GameObject("MyselfPos");
-		Spawner.Active = spawner;
-		spawner.BeginBattle();
-		Actor hero = spawner.GetHeroActor();
+		Actor hero = StartBattleWithHero();
 		Gate gate = new GameObject("Gate").AddComponent<Gate>();
 		Call(gate, "Start");
 

@@ -50,10 +50,14 @@ public class HubScreen2Tests
 			"click ShortBuy/OK", "frames 2", "click ShortBuy/Close", "screen UI_Skill(Clone)/InitiativeSkill/Grid/00",
 			"click InitiativeSkill/Grid/01/Equip", "click EquipInitiativePanel/Skill1", "frames 2", "screen UI_Skill(Clone)/InitiativeSkill/Grid/01",
 			"click InitiativeSkill/Grid/03/Lock", "click BuyConfirm/OK", "frames 2", "click BuyConfirm/OK", "frames 2", "screen UI_Tips(Clone)",
-			"click Tabs/SecretTab", "frames 2", "screen UI_Skill(Clone)/PasstiveSkill/Grid", "quit");
+			"click Tabs/SecretTab", "frames 2", "screen UI_Skill(Clone)/PasstiveSkill/Grid",
+			"click PasstiveSkill/Grid/00/Select", "frames 2", "screen UI_Skill(Clone)/PSInfoPanel", "quit");
 		Assert.DoesNotContain("[Exception]", run);
 		string grid = run.Substring(run.IndexOf("> screen UI_Skill(Clone)/PasstiveSkill/Grid"));
-		Assert.Equal(new[] { "破军专注", "攻击专注", "防御专注" }, Regex.Matches(grid, "Name \"(.*)\"").Select(m => m.Groups[1].Value));
+		string panel = grid.Substring(grid.IndexOf("> screen UI_Skill(Clone)/PSInfoPanel"));
+		Assert.Equal(new[] { "破军专注", "攻击专注", "防御专注" }, Regex.Matches(grid.Remove(grid.Length - panel.Length), " Name \"(.*)\"").Select(m => m.Groups[1].Value));
+		Assert.Contains("SkillName \"破军专注\"", panel);
+		Assert.DoesNotContain("LockText", panel);                  // an unlocked book shows no unlock text
 		Assert.Contains("HcNum \"8\"", run);                       // 4 pages short × MaterialPrice[0] 2 HC
 		Assert.Contains("Name \"罗汉拳 3级\"", run);
 		Assert.Contains("LvMax", run);

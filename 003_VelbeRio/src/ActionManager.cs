@@ -549,9 +549,9 @@ public class ActionManager : MonoBehaviour
                     // jumping to the last index and running PlayOver.
                     if (HasState(ActionList[m_currentActionIdx].animationSequence[m_currentAnimIdx]))
                     {
-                        // Later clips get base speed × m_speedBak without the per-type scale,
-                        // unlike the first clip in PlayBase.
-                        animStateSpeed[ActionList[m_currentActionIdx].animationSequence[m_currentAnimIdx]] = ActionList[m_currentActionIdx].animationSequenceSpeed[m_currentAnimIdx] * m_speedBak;
+                        // Later clips get base speed × m_speedBak × the per-type scale,
+                        // like the first clip in PlayBase.
+                        animStateSpeed[ActionList[m_currentActionIdx].animationSequence[m_currentAnimIdx]] = ActionList[m_currentActionIdx].animationSequenceSpeed[m_currentAnimIdx] * m_speedBak * m_SpeedScale[(int)ActionList[m_currentActionIdx].type];
                         m_animator.speed = GetCurSpeed();
                         m_animator.Play(ActionList[m_currentActionIdx].animationSequence[m_currentAnimIdx], 0, 0);
                     }
@@ -606,7 +606,7 @@ public class ActionManager : MonoBehaviour
                 // state.
                 if (m_meshObject != null && ActionList[playIdx].animationSequence.Count != 1)
                 {
-                    animStateSpeed[ActionList[playIdx].animationSequence[m_currentAnimIdx]] = ActionList[playIdx].animationSequenceSpeed[m_currentAnimIdx] * m_speedBak;
+                    animStateSpeed[ActionList[playIdx].animationSequence[m_currentAnimIdx]] = ActionList[playIdx].animationSequenceSpeed[m_currentAnimIdx] * m_speedBak * m_SpeedScale[(int)ActionList[playIdx].type];
                     m_animator.speed = GetCurSpeed();
                     m_animator.Play(ActionList[playIdx].animationSequence[m_currentAnimIdx], 0, 0);
                 }
@@ -676,7 +676,7 @@ public class ActionManager : MonoBehaviour
         {
             ActionItem aItem = m_actionQueue[0];
             PlayBase(aItem.actionName, aItem.isCrossFade, false, aItem.wrapmode, aItem.speed, aItem.playCount, false);
-            m_actionQueue.RemoveAt(0);
+            m_actionQueue.Remove(aItem);
         }
     }
 

@@ -1225,7 +1225,7 @@ public partial class Actor : MonoBehaviour
     }
 
 	public void InitPassiveSkillToAcotr() {
-        if (m_SkillManager.m_PassiveSkillList != null && m_IsEnablePassiveSkill) {
+        if (m_SkillManager != null && m_SkillManager.m_PassiveSkillList != null && m_IsEnablePassiveSkill) {
 			for (int i=0; i<m_SkillManager.m_PassiveSkillList.Count; i++) {
 				AddPassiveSkillToActor(m_SkillManager.m_PassiveSkillList[i]);
 			}
@@ -1683,7 +1683,7 @@ public partial class Actor : MonoBehaviour
         if (DragonBossBox != null) {
             Vector3 outterV = transform.position;
 
-            outterV.z = DragonBossBox.center.z - 0.5f;
+            outterV.z = DragonBossBox.bounds.center.z - 0.5f;
 
             outterV.x = watchPos.x;
             outterV.y = Position.y;
@@ -2275,7 +2275,7 @@ public partial class Actor : MonoBehaviour
     /// <summary>
     /// Runs once per death: the state check stops repeated effects and sounds. A kill from a
     /// knock-fly or knock-back goes straight to DestroySelf; otherwise the die action plays,
-    /// collisions are switched off and the actor is destroyed in the same call.
+    /// collisions are switched off and the actor is destroyed when the die action ends.
     /// </summary>
     private void Die() {
         if (m_state != Actor_State.DIE) {
@@ -2298,7 +2298,7 @@ public partial class Actor : MonoBehaviour
 			} else if (m_actionManager.CurrentActionName != Global.ActionDie) {
             	m_actionManager.Play(Global.ActionDie);
                 RigibodyDetectCollisions(false);
-                DestroySelf();
+                m_eventManager.ActionOver += DoActionOver;
 			}
         }
 

@@ -73,7 +73,7 @@ public class BattleTests
 		});
 		// Gate 1102: the hero walks up to the first wave and stands until it falls.
 		string output = PlayerRun.Run(dir, "frames 200", "click Btn_GotoGate", "frames 5", "click GateInfo/Btn_EnterGate", "frames 5",
-			"click Btn_Fight", "wait 3", "frames 150", "click Right", "wait 8", "click Stop", "wait 14",
+			"click Btn_Fight", "wait 3", "frames 150", "click Right", "wait 8", "click Stop", "wait 15",
 			"screen UI_Battle(Clone)/Resurrection", "click FreeBtn", "click RmbBuy/Panel/Sure", "frames 2",
 			"click FreeBtn", "click RmbBuy/Panel/Sure", "frames 2", "screen UI_Tips(Clone)", "screen UI_Battle(Clone)/Resurrection/Cd",
 			"click Resurrection/Close", "wait 1", "screen UI_Settlement(Clone)", "click Defeat/Back", "wait 5", "screen UI_ChooseLevel(Clone)/Top", "quit");

@@ -11,9 +11,9 @@ public class ActorListener : MonoBehaviour
 
     void Update()
     {
-        if (m_actorObj == null || !m_actorObj.activeInHierarchy)
+        if (m_actorObj != null && !m_actorObj.activeInHierarchy)
         {
-            // Runs every frame while the tracked object is missing or inactive in the hierarchy.
+            // Runs every frame while the tracked object is inactive in the hierarchy.
             m_actorObj.GetComponent<Actor>().HideHp();
         }
     }

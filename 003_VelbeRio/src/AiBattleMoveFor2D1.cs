@@ -87,10 +87,10 @@ public class AiBattleMoveFor2D1 : AiBehaviour
 
         m_inBehaviourDistanceWeights.Add(inBehaviourDistance_DisperseOrLookAtTarget_Weight);
         m_inBehaviourDistanceWeights.Add(inBehaviourDistance_Taunt_Weight);
-        m_inBehaviourDistanceWeights.Add(inBehaviourDistance_MoveBackward_Weight);
-        // This list holds Backward at index 2 and Forward at index 3, but the switch runs forward
-        // on case 2 and backward on case 3. The two weights therefore act on the opposite moves.
         m_inBehaviourDistanceWeights.Add(inBehaviourDistance_MoveForward_Weight);
+        // This list holds Forward at index 2 and Backward at index 3, matching the switch, which
+        // runs forward on case 2 and backward on case 3.
+        m_inBehaviourDistanceWeights.Add(inBehaviourDistance_MoveBackward_Weight);
 
         m_moreThanBehaviourDistanceWeights.Clear();
 
@@ -347,6 +347,7 @@ public class AiBattleMoveFor2D1 : AiBehaviour
             if (!aimanager.m_actor.IsPlayer())
             {
                 List<Actor> findList = FindAllByUnitCamp(list, aimanager.m_actor.m_unitCamp);
+                findList.Remove(aimanager.m_actor);
                 if (findList != null && findList.Count > 0)
                 {
                     List<float> sd = new List<float>();
@@ -356,8 +357,8 @@ public class AiBattleMoveFor2D1 : AiBehaviour
                         
                         float aif = Mathf.Abs(aimanager.m_actor.Position.z - aimanager.CUR_TARGET.Position.z);
 
-                        // Allies are sorted by z distance to the target. The unit itself is in the
-                        // list when it belongs to EnemyActors, and then it can be findList[0].
+                        // Allies are sorted by z distance to the target. The unit itself has been
+                        // removed from the list, so findList[0] is always another actor.
                         findList.Sort((Actor first, Actor next) =>
                         {
 

@@ -1853,11 +1853,11 @@ public class AiManager : MonoBehaviour
         {
             if (this.m_actor.gameObject.tag != CUR_FOCUS.gameObject.tag)
             {
-                return AiConditionData.ConditionResultType.CheckTargetExistEnemy;
+                return AiConditionData.ConditionResultType.CheckFocusExistEnemy;
             }
             else if (this.m_actor.gameObject.tag == CUR_FOCUS.gameObject.tag)
             {
-                return AiConditionData.ConditionResultType.CheckTargetExistFriendly;
+                return AiConditionData.ConditionResultType.CheckFocusExistFriendly;
             }
         }
         return AiConditionData.ConditionResultType.CheckFocusExistNone;

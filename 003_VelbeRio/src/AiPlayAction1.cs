@@ -109,7 +109,8 @@ public class AiPlayAction1 : AiBehaviour
     /// </summary>
     private void DoIdleAction(object obj)
     {
-			if (name == RandomActionName1 || name == RandomActionName2 || name == RandomActionName3)
+			string actionName = obj as string;
+			if (actionName == RandomActionName1 || actionName == RandomActionName2 || actionName == RandomActionName3)
 			{
 				if (randomActionCycle > 0)
 				{

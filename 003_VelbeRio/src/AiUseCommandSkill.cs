@@ -23,6 +23,12 @@ public class AiUseCommandSkill : AiBehaviour
         manager.DistanceCheckCounter = m_distanceCheckCount;
         //已修改方向归零
         manager.HasAdjustDirection = false;
+        manager.CastStarted = false;
+        manager.MoveStarted = false;
+        manager.MoveEnded = false;
+        manager.RotateStarted = false;
+        manager.RotateEnded = false;
+        manager.MoveCompleted = false;
         //设置行为时间
         manager.LastTime = m_behaviourTime;
         //注册命令技能消息

@@ -25,6 +25,12 @@ public class AiUseSkill : AiBehaviour
         manager.DistanceCheckCounter = m_distanceCheckCount;
         //已修改方向归零
         manager.HasAdjustDirection = false;
+        manager.CastStarted = false;
+        manager.MoveStarted = false;
+        manager.MoveEnded = false;
+        manager.RotateStarted = false;
+        manager.RotateEnded = false;
+        manager.MoveCompleted = false;
         //设置行为时间
         manager.LastTime = m_behaviourTime;
         //反击自动攻击GO标记归false

@@ -192,8 +192,8 @@ public class AnimationAndBindViewer : MonoBehaviour {
 	//---Animation Event Funcion
 	public void AnimationPlayNext(string CurAnimName = "")
 	{
-        // Assumes m_actor is set; only the skill manager and active skill are null-checked here.
-        if (m_actor.m_SkillManager != null && m_actor.m_SkillManager.m_CurActiveSkill != null)
+        // m_actor may be unset when only the action guider drives this model.
+        if (m_actor != null && m_actor.m_SkillManager != null && m_actor.m_SkillManager.m_CurActiveSkill != null)
         {
             m_actor.m_SkillManager.m_CurActiveSkill.needPlayNextAnimation = true;
             m_actor.m_SkillManager.m_CurActiveSkill.waitInputToUseSkill = true;
@@ -205,15 +205,15 @@ public class AnimationAndBindViewer : MonoBehaviour {
         }
 
         // If the active skill takes the next skill, the action does not advance.
-        if (m_actor.m_SkillManager != null && m_actor.m_SkillManager.m_CurActiveSkill != null && m_actor.m_SkillManager.m_CurActiveSkill.CheckNextSkill())
+        if (m_actor != null && m_actor.m_SkillManager != null && m_actor.m_SkillManager.m_CurActiveSkill != null && m_actor.m_SkillManager.m_CurActiveSkill.CheckNextSkill())
         {
             return;
         }
         // While the command trigger is open the action is held here, waiting on input instead of
         // playing the next clip.
-        if (m_actor.m_SkillManager == null || !m_actor.m_SkillManager.GetCommandTriggerOpen())
+        if (m_actor == null || m_actor.m_SkillManager == null || !m_actor.m_SkillManager.GetCommandTriggerOpen())
         {
-            if (m_actor.m_SkillManager != null && m_actor.m_SkillManager.m_CurActiveSkill != null)
+            if (m_actor != null && m_actor.m_SkillManager != null && m_actor.m_SkillManager.m_CurActiveSkill != null)
             {
                 m_actor.m_SkillManager.m_CurActiveSkill.needPlayNextAnimation = false;
             }

@@ -51,7 +51,10 @@ public class AreaManager : MonoBehaviour
             Init();
         }
 
-        m_areas.SetAllAreaSleep();
+        if (m_areas != null)
+        {
+            m_areas.SetAllAreaSleep();
+        }
     }
 
     public bool IsAllAreaClose()
@@ -92,7 +95,7 @@ public class AreaManager : MonoBehaviour
 
         //关卡开始时设了currentArea,currentArea是级别是sleep，Actor碰撞NextArea是不会进入该if；
         //但是一些快速跑特殊的区域可能Actor会连续进入两个区域
-        if (m_areas.IsAreaHasClose(m_currentArea))
+        if (m_areas != null && m_areas.IsAreaHasClose(m_currentArea))
         {
             if (m_areas.IsAreaHasClose(areaName))
             {
@@ -314,7 +317,7 @@ public class AreaManager : MonoBehaviour
         }
 
         string currentArea = GetCurrentArea();
-        if (m_areas.IsAreaHasActive(currentArea))
+        if (m_areas == null || m_areas.IsAreaHasActive(currentArea))
         {
             return false;
         }

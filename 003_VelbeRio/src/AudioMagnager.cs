@@ -637,8 +637,11 @@ public class AudioMagnager : MonoBehaviour
         {
             if (loopClip[i].actorName.Equals(actorName) && !loopClip[i].actionName.Equals(actionName))
             {
-                loopClip[i].source.loop = false;
-                loopClip[i].source.Stop();
+                if (loopClip[i].source != null)
+                {
+                    loopClip[i].source.loop = false;
+                    loopClip[i].source.Stop();
+                }
                 loopClip.RemoveAt(i);
                 i--;
             }

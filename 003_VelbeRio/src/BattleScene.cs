@@ -543,13 +543,13 @@ public class BattleScene : MonoBehaviour
     }
 
     /// <summary>
-    /// The list is chosen by the actor's camp at removal time.
+    /// The list is chosen by which list currently holds the actor.
     /// </summary>
     public void RemoveActorObj(GameObject obj, Actor actor)
     {
         if (obj)
         {
-			if (actor.IsPlayerUnitCamp())
+			if (m_myselfActors.Contains(actor))
 			{
             	m_myselfObjects.Remove(obj);
             	m_myselfActors.Remove(actor);

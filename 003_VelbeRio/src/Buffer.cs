@@ -397,6 +397,11 @@ public class Buffer : MonoBehaviour
         {
             this.m_accepter.m_actionManager.RecoverAnimationSpeed(ActionData.Type.Skill);
         }
+        m_accepter.m_eventManager.ActorOnUseSkill -= ActorUseSkill;
+        m_accepter.m_eventManager.ActorOnApplyDamage -= ActorOnDamage;
+        m_accepter.m_eventManager.ActorOnFinishedSkill -= ActorFinishedSkill;
+        m_accepter.m_eventManager.ActorOnComboInterrupt -= ActorOnComboInterrupt;
+        m_accepter.m_eventManager.ActorOnBuffTrigger -= ActorOnBuffTrigger;
         GameObject.Destroy(this.m_loopEffect);
         GameObject.Destroy(this);
     }

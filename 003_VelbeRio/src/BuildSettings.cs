@@ -72,17 +72,17 @@ public class BuildSettings : ScriptableObject
 	/// <summary>
 	/// 默认androidicon。
 	/// </summary>
-	private IconType_Android default_iconType_android;
+	[SerializeField] private IconType_Android default_iconType_android;
 
 	/// <summary>
 	/// 默认iosIcon。
 	/// </summary>
-	private IconType_IOS default_iconType_ios;
+	[SerializeField] private IconType_IOS default_iconType_ios;
 
 	/// <summary>
 	/// 默认游戏名称。
 	/// </summary>
-	private NameType default_nameType = NameType.Walnut_China;
+	[SerializeField] private NameType default_nameType = NameType.Walnut_China;
 
 	/// <summary>
 	/// Walnut-英文名称/
@@ -97,12 +97,12 @@ public class BuildSettings : ScriptableObject
 	/// <summary>
 	/// 默认字体。
 	/// </summary>
-	private FontType default_fontType;
+	[SerializeField] private FontType default_fontType;
 
 	/// <summary>
 	/// 默认导出类型。
 	/// </summary>
-	private ExportType default_exportType;
+	[SerializeField] private ExportType default_exportType;
 
 	/// <summary>
 	/// ios默认icons。
@@ -173,7 +173,7 @@ public class BuildSettings : ScriptableObject
 	/// <summary>
 	/// 语言包枚举。
 	/// </summary>
-	private SmcsEdition_Walnut walnut_smcs_type;
+	[SerializeField] private SmcsEdition_Walnut walnut_smcs_type;
 
 	/// <summary>
 	/// 语言包目标位置。
@@ -225,7 +225,7 @@ public class BuildSettings : ScriptableObject
 	/// <summary>
 	/// ios版本号。
 	/// </summary>
-	private string walnut_ios_bundleVersionName = "1.0.0";
+	[SerializeField] private string walnut_ios_bundleVersionName = "1.0.0";
 
 	/// <summary>
 	/// ios资源替换-PushPlist
@@ -272,12 +272,12 @@ public class BuildSettings : ScriptableObject
 	/// <summary>
 	/// android版本version。
 	/// </summary>
-	private string walnut_android_bundleVersionName = "1.0.0";
+	[SerializeField] private string walnut_android_bundleVersionName = "1.0.0";
 
 	/// <summary>
 	/// android版本code。
 	/// </summary>
-	private int walnut_android_bundleVersionCode = 1;
+	[SerializeField] private int walnut_android_bundleVersionCode = 1;
 
 	/// <summary>
 	/// android资源替换-Manifest.
@@ -334,7 +334,7 @@ public class BuildSettings : ScriptableObject
     #region BranolixGat
     private string branolix_gat_ios_bundleIdentifier = "com.publisher.yesmylordtw";
 
-    private string branolix_gat_ios_bundleVersionName = "1.0.0";
+    [SerializeField] private string branolix_gat_ios_bundleVersionName = "1.0.0";
 
     private string branolix_gat_ios_smcs = "smcs_BranoLix_GAT_IOS.rsp";
 

@@ -259,7 +259,8 @@ public class Bullet : MonoBehaviour
         if(accepter==null)
         {
             //0射线长度
-            m_targetPos = transform.position + transform.forward * tMissile.GetParambyIndex(0);
+            m_targetDistance = tMissile.GetParambyIndex(0);
+            m_targetPos = transform.position + transform.forward * m_targetDistance;
 
         }
         else
@@ -451,8 +452,8 @@ public class Bullet : MonoBehaviour
                     if (m_Penetrate == 0)
                     {
                         Explode();
+                        Destroy();
                     }
-                    Destroy();
                 }
                 else if (
                     (m_type == Type.TRACK_NO_INERTIA_MOTION && m_targetActor) ||
@@ -614,8 +615,7 @@ public class Bullet : MonoBehaviour
 
         if (m_type == Type.RAY_MOTION_NO_TARGET)
         {
-            // m_targetDistance is only set in the parabola cases, so for a free ray it is normally
-            // 0 and the beam ends at its source.
+            // For a free ray m_targetDistance holds the ray length set in DoRayMotionInit.
             m_targetPos = tSourcePos + transform.forward * m_targetDistance;
             DrawLineRender();
         }

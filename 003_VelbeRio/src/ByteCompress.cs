@@ -5,7 +5,7 @@ public class ByteCompress
 {
     public static MemoryStream Compress(byte[] inputBytes)
     {
-        using (MemoryStream outStream = new MemoryStream())
+        MemoryStream outStream = new MemoryStream();
         {
             using (GZipStream tinyStream = new GZipStream(outStream, CompressionMode.Compress, true))
             {
@@ -20,7 +20,7 @@ public class ByteCompress
     {
         using (MemoryStream inputStream = new MemoryStream(inputBytes))
         {
-            using (MemoryStream outStream = new MemoryStream())
+            MemoryStream outStream = new MemoryStream();
             {
                 using (GZipStream tinyStream = new GZipStream(inputStream, CompressionMode.Decompress))
                 {
@@ -33,7 +33,7 @@ public class ByteCompress
                         outStream.Write(readCount, 0, readCount.Length);
                     }
                     tinyStream.Close();
-                    outStream.Close();
+                    outStream.Flush();
                     return outStream;
                 }
             }

@@ -14,6 +14,7 @@ public class ByteCompress2 : MonoBehaviour
     {
         MemoryStream outStream = new MemoryStream();
         GZipOutputStream zipStream = new GZipOutputStream(outStream);
+        zipStream.IsStreamOwner = false;
         zipStream.Write(inputBytes, 0, inputBytes.Length);
         zipStream.Close();
         

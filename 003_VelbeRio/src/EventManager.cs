@@ -178,6 +178,15 @@ public class EventManager : MonoBehaviour {
             case Event_Type.Movement_Completed:
                 RemoveEventFormAction(ref this.MovementCompleted, obj);
                 break;
+            case Event_Type.Movement_Interrupted:
+                RemoveEventFormAction(ref this.MovementInterrupted, obj);
+                break;
+            case Event_Type.Movement_Suspended:
+                RemoveEventFormAction(ref this.MovementSuspended, obj);
+                break;
+            case Event_Type.Movement_Resumed:
+                RemoveEventFormAction(ref this.MovementResumed, obj);
+                break;
             case Event_Type.BeHit:
                 RemoveEventFormAction(ref this.BeHitEvent, obj);
                 break;

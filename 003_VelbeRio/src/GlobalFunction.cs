@@ -680,9 +680,9 @@ public static class GlobalFunction
                 }
             }
             float beforeAvoidHurt = damage + levelOffset + restartRandom + finalCritValue;
-            // Unlike the accepter, sender is not null-checked here. Only player hits add to the
+            // A null sender counts as a non-player. Only player hits add to the
             // battle's damage total, and non-player damage is cut to 60%.
-            if (sender.IsPlayer())
+            if (sender != null && sender.IsPlayer())
             {
                 BattleScene.Active.AttackDamage += beforeAvoidHurt;
             }
@@ -1482,9 +1482,9 @@ public static class GlobalFunction
             {
                 layerStep = param2 - 1;
             }
-            // The step is used as an index straight into the parameters. A step of 0 at time zero
-            // reads param1 itself.
-            int param3 = int.Parse(paramData.GetParam(layerStep));
+            // The step is used as an index into the parameters. Steps 0 and 1 read parameter
+            // slot 2, the first behaviour slot, so the time step and count are never read as ids.
+            int param3 = int.Parse(paramData.GetParam(Mathf.Max(layerStep, 2)));
             //根据layer得到技能,如果没有这个技能，代表跳出Buffer
             if (param3 > 0)
             {
@@ -1777,9 +1777,8 @@ public static class GlobalFunction
                 {
                     param = TableManager.GetSkillBehaviorLvUpByID(behaviorParaId * 100 + data.m_skillLv);
                 }
-                // A missing row only returns null when skill debug is on. Otherwise param.Function
-                // below meets a null row.
-                if (param == null && DebugController.Inst.skillDebug)
+                // A missing row logs an error and returns null.
+                if (param == null)
                 {
                     Debug.LogError("DoFunction Lv Data Not Find! SkillId:" + data.m_skillId + "SkillLv:" + data.m_skillLv);
                     return null;
@@ -2562,8 +2561,9 @@ public static class GlobalFunction
         if (SoundManager.Active == null)
         {
             SoundManager sound = null;
-            // On first creation this returns null, not the new instance.
-            GameObject.Instantiate(Resources.Load("DynamicManager/SoundManager"));
+            // On first creation this returns the new instance.
+            GameObject go = GameObject.Instantiate(Resources.Load("DynamicManager/SoundManager")) as GameObject;
+            sound = go.GetComponent<SoundManager>();
             return sound;
         }
         return SoundManager.Active;

@@ -425,6 +425,7 @@ public class HurtManager : MonoBehaviour
         if (m_freezeTime <= 0.0f)
 		{
 			HurtOverFreeze();
+			return;
         }
 
         m_actor.m_actionManager.Suspend();
@@ -583,7 +584,7 @@ public class HurtManager : MonoBehaviour
         {
             actors = BattleScene.Active.MyselfActors;
         }
-        else
+        else if (BattleScene.Active)
         {
             actors = BattleScene.Active.EnemyActors;
         }
@@ -1344,6 +1345,7 @@ public class HurtManager : MonoBehaviour
         if (CurType == HurtType.Freeze || CurType == HurtType.FreezeHit || CurType == HurtType.FreezKneeHit)
         {
             UnRegisterEvent();
+            m_actor.m_eventManager.FreezeFrameEvent -= DoFreezeFrame;
             CurType = HurtType.None;
             m_hurtResetFlag = 3;
             m_actor.m_actionManager.RecoverCurrAnimationSpeed();
@@ -1363,6 +1365,7 @@ public class HurtManager : MonoBehaviour
     public void StopCurrHurt()
     {
         UnRegisterEvent();
+        m_actor.m_eventManager.FreezeFrameEvent -= DoFreezeFrame;
         CurType = HurtType.None;
         m_actor.m_actionManager.ResumeSpecialSpeed(ActionData.Type.Hurt);
         m_hurtResetFlag = 4;

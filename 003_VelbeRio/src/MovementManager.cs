@@ -929,6 +929,10 @@ public class MovementManager : MonoBehaviour
         {
             m_targetActor = Spawner.Active.GetHeroActor();
         }
+        if (m_target == null && m_targetActor != null)
+        {
+            m_target = m_targetActor.gameObject;
+        }
 
         SetMovement(Movement.MoveForward);
         m_timer = time;
@@ -1164,7 +1168,8 @@ public class MovementManager : MonoBehaviour
         m_actionName = name;
 
         m_actor.m_actionManager.Play(name, speed, count);
-        // The handler is never unsubscribed here, so each new DoAction adds another listener.
+        // The handler is removed before it is added, so only one listener stays attached.
+        m_actor.m_eventManager.ActionOver -= DoActionOver;
         m_actor.m_eventManager.ActionOver += DoActionOver;
     }
 

@@ -176,13 +176,12 @@ public class PlayerGate
 			string gateStr = GetGateStr();
 			if (text.Contains("|"))
 			{
-				// Records are "|"-joined; the first record that contains the prefix wins, so
-				// "1-N-1-" also matches inside "11-N-1-".
+				// Records are "|"-joined; the first record that starts with the prefix wins.
 				string[] array = text.Split("|"[0]);
 				int result = 0;
 				for (int i = 0; i < array.Length; i++)
 				{
-					if (!array[i].Contains(gateStr))
+					if (!array[i].StartsWith(gateStr))
 					{
 						continue;
 					}
@@ -213,7 +212,7 @@ public class PlayerGate
 				string result = string.Empty;
 				for (int i = 0; i < array.Length; i++)
 				{
-					if (!array[i].Contains(gateStr))
+					if (!array[i].StartsWith(gateStr))
 					{
 						continue;
 					}
@@ -243,7 +242,7 @@ public class PlayerGate
 			string str2 = gateStr + star;
 			// Replaces the old "prefix+old" text in place, e.g. "3-H-5-1" becomes "3-H-5-3"; the
 			// total only grows by the difference (3 - 1 = 2).
-			withDecrypt = withDecrypt.Replace(str, str2);
+			withDecrypt = ReplaceRecord(withDecrypt, str, str2);
 			PlayerData.Inst.SaveWithEncrypt(key, withDecrypt);
 			AddGateTotalStar(star - hasGateStar);
 		}
@@ -257,6 +256,20 @@ public class PlayerGate
 			AddGateTotalStar(star);
 			PlayerData.Inst.SaveWithEncrypt(key, withDecrypt2);
 		}
+	}
+
+	private static string ReplaceRecord(string data, string oldRecord, string newRecord)
+	{
+		string[] array = data.Split("|"[0]);
+		for (int i = 0; i < array.Length; i++)
+		{
+			if (array[i] == oldRecord)
+			{
+				array[i] = newRecord;
+				break;
+			}
+		}
+		return string.Join("|", array);
 	}
 
 	private int GetGateTotalStar()
@@ -302,8 +315,8 @@ public class PlayerGate
 		if (withDecrypt != null)
 		{
 			string text = withDecrypt.ToString();
-			// Appraise records are "gateId-value", e.g. "12-3"; Contains also matches "112-3", so
-			// the first matching record is used.
+			// Appraise records are "gateId-value", e.g. "12-3"; the first record that starts
+			// with the prefix is used.
 			string text2 = gateId + "-";
 			if (text.Contains("|"))
 			{
@@ -311,7 +324,7 @@ public class PlayerGate
 				int result = 0;
 				for (int i = 0; i < array.Length; i++)
 				{
-					if (!array[i].Contains(text2))
+					if (!array[i].StartsWith(text2))
 					{
 						continue;
 					}
@@ -437,7 +450,7 @@ public class PlayerGate
 			string withDecrypt = PlayerData.Inst.GetWithDecrypt(DataKey.GateAppraise);
 			string str = CurrentGateId + "-" + gateAppraise;
 			string str2 = CurrentGateId + "-" + CurrentGateAppraise;
-			withDecrypt = withDecrypt.Replace(str, str2);
+			withDecrypt = ReplaceRecord(withDecrypt, str, str2);
 			PlayerData.Inst.SaveWithEncrypt(DataKey.GateAppraise, withDecrypt);
 		}
 		else
@@ -597,7 +610,7 @@ public class PlayerGate
 			string gateStr = GetGateStr();
 			string str = gateStr + hasGateStarInfo;
 			string str2 = gateStr + starInfo;
-			withDecrypt = withDecrypt.Replace(str, str2);
+			withDecrypt = ReplaceRecord(withDecrypt, str, str2);
 			PlayerData.Inst.SaveWithEncrypt(key, withDecrypt);
 		}
 		else
@@ -696,35 +709,49 @@ public class PlayerGate
 		if (GlobalFunction.GetRandomFloat(0f, 1f) < additionalDropProbability)
 		{
 			List<int> list = new List<int>();
+			List<int> list2 = new List<int>();
 			for (int i = 0; i < gateTab.GetDropItemCount(); i++)
 			{
 				int dropItembyIndex = gateTab.GetDropItembyIndex(i);
 				int dropWeightbyIndex = gateTab.GetDropWeightbyIndex(i);
 				if (dropItembyIndex > 0 && dropWeightbyIndex > 0)
 				{
-					// Weights for entries with no item or zero weight are left out, so weightIndex
-					// is an index into this filtered list, not into the table.
+					// Weights for entries with no item or zero weight are left out; list2 maps each
+					// filtered entry back to its table index.
 					list.Add(dropWeightbyIndex);
+					list2.Add(i);
 				}
 			}
 			if (list.Count > 0)
 			{
-				int weightIndex = GlobalFunction.GetWeightIndex(list);
+				int weightIndex = list2[GlobalFunction.GetWeightIndex(list)];
 				num = gateTab.GetDropItembyIndex(weightIndex);
 				num2 = GlobalFunction.GetRandomInt(gateTab.GetMinNumberbyIndex(weightIndex),
 					gateTab.GetMaxNumberbyIndex(weightIndex));
 				if (num > 0)
 				{
-					// Dictionary.Add throws if the extra drop or the sweep ticket uses the same
+					// Counts are summed if the extra drop or the sweep ticket uses the same
 					// item id as an earlier drop.
-					dictionary.Add(num, num2);
+					AddDropItem(dictionary, num, num2);
 				}
 			}
 		}
 		if (GlobalFunction.GetRandomFloat(0f, 1f) < Global.GetGameConfigFloat(Global.GameConfigType.SweepTicketDropRate, 0))
 		{
-			dictionary.Add(Global.SweepTicketItemId, 1);
+			AddDropItem(dictionary, Global.SweepTicketItemId, 1);
 		}
 		return dictionary;
+	}
+
+	private static void AddDropItem(Dictionary<int, int> dictionary, int itemId, int count)
+	{
+		if (dictionary.ContainsKey(itemId))
+		{
+			dictionary[itemId] += count;
+		}
+		else
+		{
+			dictionary.Add(itemId, count);
+		}
 	}
 }

@@ -193,6 +193,8 @@ public class PlayerTeach
             // without being wiped afterward.
             NextStepTemp = NextStep;
             NextStep = null;
+            // Reopens AddNextStep for the next registration.
+            isHasNextStepEvent = false;
             NextStepTemp();
             // The step advances only after the action returns.
             ++m_CurrentTeachStep;
@@ -203,8 +205,6 @@ public class PlayerTeach
                 string event_message = "进行到第" + m_CurrentTeachStep + "步";
                 SDKManager.GetInstance().Event(event_name, event_message);
             }
-            // Reopens AddNextStep for the next registration.
-            isHasNextStepEvent = false;
         }
     }
 

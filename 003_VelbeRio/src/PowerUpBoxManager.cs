@@ -130,8 +130,7 @@ public class PowerUpBoxManager : MonoBehaviour
         {
             return;
         }
-        // m_skillIndex indexes the filtered list, so it matches the table index only when no
-        // earlier entry was skipped.
+        // m_skillIndex holds the table index of the chosen effect entry.
         int skillId = m_boxTab.GetSkillbyIndex(m_skillIndex);
         if (Spawner.Active && skillId > 0)
         {
@@ -146,6 +145,7 @@ public class PowerUpBoxManager : MonoBehaviour
     {
         System.Collections.Generic.List<int> dropWeights = new System.Collections.Generic.List<int>();
         System.Collections.Generic.List<int> effectIds = new System.Collections.Generic.List<int>();
+        System.Collections.Generic.List<int> tableIndices = new System.Collections.Generic.List<int>();
 
         for (int i = 0; i < m_boxTab.GetPowerUpEffectCount(); i++)
         {
@@ -156,11 +156,12 @@ public class PowerUpBoxManager : MonoBehaviour
             {
                 dropWeights.Add(dropWeight);
                 effectIds.Add(effectId);
+                tableIndices.Add(i);
             }
         }
 
         int index = GlobalFunction.GetWeightIndex(dropWeights);
-        skillIndex = index;
+        skillIndex = index >= 0 ? tableIndices[index] : index;
         if (index >= 0)
         {
             return effectIds[index];

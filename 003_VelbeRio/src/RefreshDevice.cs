@@ -217,9 +217,11 @@ public class RefreshDevice : MonoBehaviour
 
                     if (isPlayBornAnition)
                     {
-                        // This return skips both the anchor Destroy and the counters, so the round
-                        // quota is never reached in this mode.
+                        // This mode spawns nothing yet; the anchor is released and the attempt
+                        // still uses up round quota.
                         Debug.LogError("not process now");
+                        Destroy(positionObj);
+                        m_hasRefreshNpcInOneRound += 1;
                         return;
                     }
                     else

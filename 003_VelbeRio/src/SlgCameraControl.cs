@@ -187,7 +187,9 @@ public class SlgCameraControl : MonoBehaviour
 
                     if (m_focusOver != null)
                     {
-                        m_focusOver();
+                        System.Action focusOver = m_focusOver;
+                        m_focusOver = null;
+                        focusOver();
                     }
                 }
             }
@@ -431,8 +433,9 @@ public class SlgCameraControl : MonoBehaviour
 
                 FocusMoveStartPos = transform.position;
                 // Target is clamped by cocControl and zoom goes to its minimum.
-                FocusMoveEndPos = this.cocControl.GetNearestPosition(this.transform.position - diff);
-                cocControl.SetWheelScaleToMin();
+                FocusMoveEndPos = cocControl != null ? this.cocControl.GetNearestPosition(this.transform.position - diff) : this.transform.position - diff;
+                if (cocControl != null)
+                    cocControl.SetWheelScaleToMin();
                 FocusMoveCurTime = 0;
                 FocusMoveTotalTime = GetFocusMoveTotalTime(FocusMoveEndPos, FocusMoveStartPos, true);
             }
@@ -461,8 +464,9 @@ public class SlgCameraControl : MonoBehaviour
                 FocusBattleMove = true;
 
                 FocusMoveStartPos = transform.position;
-                FocusMoveEndPos = this.cocControl.GetDefaultWheelPosition(this.transform.position - diff);
-                cocControl.SetWheelScale(DefaultWheelScale);
+                FocusMoveEndPos = cocControl != null ? this.cocControl.GetDefaultWheelPosition(this.transform.position - diff) : this.transform.position - diff;
+                if (cocControl != null)
+                    cocControl.SetWheelScale(DefaultWheelScale);
                 FocusMoveCurTime = 0;
                 FocusMoveTotalTime = GetFocusMoveTotalTime(FocusMoveEndPos, FocusMoveStartPos, true);
             }

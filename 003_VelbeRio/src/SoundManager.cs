@@ -59,8 +59,7 @@ public class SoundManager : MonoBehaviour
     public bool EnableBGM
     {
         get { return enableBGM; }
-        // The setter never assigns enableBGM itself; it only stops or restarts playback, so the
-        // static flag keeps its old value.
+        // The setter stops or restarts playback, then stores the new value in the static flag.
         set
         {
             if (enableBGM && !value)
@@ -76,6 +75,7 @@ public class SoundManager : MonoBehaviour
                 // fade-in and no fade-out.
                 PlayBGMWithFade(lastMusicName, 0.1f, 0);
             }
+            enableBGM = value;
         }
     }
 
@@ -111,8 +111,8 @@ public class SoundManager : MonoBehaviour
             }
         }
         // Stays null only when the list is missing or empty, since both other branches assign a
-        // name.
-        if (targetMusicName == null)
+        // clip.
+        if (targetSoundClip == null)
         {
             Debug.Log("[BG Music] Music not found: " + clipName);
             return;
@@ -230,7 +230,8 @@ public class SoundManager : MonoBehaviour
 
     void OnDestroy()
     {
-        Active = null;
+        if (Active == this)
+            Active = null;
     }
 
     void BuildDictionary()
@@ -291,10 +292,10 @@ public class SoundManager : MonoBehaviour
             Debug.LogError("PlayBGM name is null");
             return;
         }
-        // Passes fadeOutTime into the fade-in parameter and fadeInTime into the fade-out parameter
+        // Passes fadeInTime into the fade-in parameter and fadeOutTime into the fade-out parameter
         // of PlayBGMWithFade.
         if (enableBGM)
-            PlayBGMWithFade(clipName, fadeOutTime, fadeInTime);
+            PlayBGMWithFade(clipName, fadeInTime, fadeOutTime);
         else{
             bgmSource.clip = null;
             loadingMusicName = null;

@@ -8,7 +8,6 @@ public class SwitchObj : MonoBehaviour {
     }
 
     void Refresh() {
-        showType = ShowPlatformType.ANDROID;
         // Hidden first, so NONE and unlisted values leave the object inactive.
         gameObject.SetActive(false);
 

@@ -177,8 +177,8 @@ public class TeamAi
 							info.ClassFactors.Add(opPair.Key, (float)defenseValue);
 						}
 						
-						// Dictionary.Add throws if two live units carry the same skill id.
-						m_skillInfo.Add(pair.Value.commandSkillIdList[i], info);
+						// When two live units carry the same skill id, the last unit's entry wins.
+						m_skillInfo[pair.Value.commandSkillIdList[i]] = info;
 					}
 				}
 			}

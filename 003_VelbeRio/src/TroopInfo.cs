@@ -162,7 +162,7 @@ public class TroopInfo
 
     public static bool UseCommandSkill(int skillId, TeamFlag teamFlag)
     {
-        TroopData troop = null;
+        TroopData troop = teamFlag == TeamFlag.Myself ? GetMyselfTroopData() : (teamFlag == TeamFlag.Enemy ? GetEnemyTroopData() : null);
         if (troop != null)
         {
             foreach (var unit in troop.m_ArmyUnitMap)

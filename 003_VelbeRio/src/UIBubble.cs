@@ -127,6 +127,8 @@ public class UIBubble : MonoBehaviour
         // Clears any other pending advance so only one timer chain runs before the next entry is
         // loaded.
         CancelInvoke("AutoDoFunction");
-        InitDialogueMsg(m_targetActor, confirmFunctionId);
+        Actor actor = m_targetActor;
+        m_targetActor = null;
+        InitDialogueMsg(actor, confirmFunctionId);
     }
 }

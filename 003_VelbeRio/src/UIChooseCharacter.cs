@@ -127,7 +127,7 @@ public class UIChooseCharacter : UIControl {
         }
         else
         {
-            CharacterName.text = string.Format(Global.GetString(7002), new object[0]);
+            CharacterName.text = string.Format(Global.GetString(7000 + info.ID - 1), new object[0]);
         }
         //是否购买
         if (info.ID == PlayerData.Inst.selectTempId)

@@ -95,6 +95,7 @@ public class HubScreen2Tests
 		Assert.Contains("HC [Toggle on]", run);
 		Assert.Contains("Name \"苏瑶\"", run);
 		Assert.Contains("Grid\n  00 [Button]\n    Name \"林峰\"", run);   // both owned: no lock shown
+		Assert.Contains("01 [Button]\n    Name \"苏瑶\"", run);   // the roster names each fighter by its own ID
 		Assert.Equal("100", PlayerRun.ReadPref(dir, DataKey.PlayerHC.ToString()));
 		Assert.Equal("2", PlayerRun.ReadPref(dir, DataKey.SelectTempId.ToString()));
 	}

@@ -53,6 +53,7 @@ public class UIChooseLevel : UIControl
     /// 1-based number of the next single sweep round, which is also the label shown for that round.
     /// </summary>
     private int curRewardIndex=1;//当前的index
+    private int m_levelBeforeSweep = 0;//服务器数据应用前的等级
     private List<RewardInfo> rewardListTemp=new List<RewardInfo>();//总的奖励列表
 
     private enum GetGateMode
@@ -672,7 +673,7 @@ public class UIChooseLevel : UIControl
             { ResetRewardList(); }
 
 
-            var oLevel = PlayerData.Inst.Level;
+            var oLevel = isSweep ? m_levelBeforeSweep : PlayerData.Inst.Level;
 
             #region 客户端局部
             RewardInfo r;
@@ -738,7 +739,7 @@ public class UIChooseLevel : UIControl
         {//体力足够 发送到后台 修改关卡信息 奖赏 和体力以及扫荡券，打开相关界面，修改数据
             ResetRewardList();
             #region 客户端局部
-            var oLevel = PlayerData.Inst.Level;
+            var oLevel = isSweep ? m_levelBeforeSweep : PlayerData.Inst.Level;
             var oPower = PlayerData.Inst.GetPower();
             // Every round is built before the display starts, and the level-up check compares with
             // the level before all ten rounds.
@@ -790,6 +791,7 @@ public class UIChooseLevel : UIControl
     /// </summary>
     public void SweepAwayCallBack(GetSweepGateAwardBack_ backdata)
     {
+        m_levelBeforeSweep = PlayerData.Inst.Level;
         GlobalFunction.SetPlayerData(backdata.PlayerData);
         if (backdata.SweepItemList.Count == 1)
         {
@@ -1236,7 +1238,8 @@ public class UIChooseLevel : UIControl
             List<Tab_Gate> gates = GetGateTabs(gateIds);//关卡信息
             UITools.AddCopyChild<Tab_Gate>(gridGates, templeteGate, gates, InsertGateItem);
             //默认选择
-            PlayerData.Inst.playerGate.SetSelectGateData(m_chapterId, m_selectGateOrder,gateIds[m_selectGateOrder], (int)m_selectGameDifficulty);
+            if (m_selectGateOrder >= 0 && m_selectGateOrder < gateIds.Count)
+                PlayerData.Inst.playerGate.SetSelectGateData(m_chapterId, m_selectGateOrder,gateIds[m_selectGateOrder], (int)m_selectGameDifficulty);
 
 			txtGateExpandStrength.text = string.Format(Global.GetString(103), PlayerStrength.Inst().GetStrengthExpendPerGate(PlayerData.Inst.playerGate.CurrentDifficulty));
 

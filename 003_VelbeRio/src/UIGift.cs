@@ -134,7 +134,10 @@ public class UIGift : MonoBehaviour
             RankImg.gameObject.SetActive(showRank);
         }
        
-        GlobalFunction.SetSprite(icon, itemInfo.Icon);
+        if (itemInfo != null)
+        {
+            GlobalFunction.SetSprite(icon, itemInfo.Icon);
+        }
         child.SetActive(true);
     }
 
@@ -541,7 +544,7 @@ public class UIGift : MonoBehaviour
         {
             if (list[i] == -1)//优惠充值
             {
-                int price = PlayerData.Inst.LoadAlreadyRechargeRMB();
+                int price = PlayerData.Inst.LoadFirstRechargeRMB();
                 PlayerData.Inst.AddHC(price * 2);
             }
             else if (list[i] == -2)//首充礼

@@ -139,15 +139,15 @@ public class HubScreen2Tests
 	}
 
 	[Fact]
-	public void GiftsClaimByRechargeTotalOnceAndRmbPacksStayUnpaid()
+	public void GiftsClaimByFirstRechargeOnceAndRmbPacksStayUnpaid()
 	{
-		string dir = Profile(0, 30, PlayerTeach.Type.PasstiveSkill, (DataKey.AlreadyRechargeRMB.ToString(), "30"));
+		string dir = Profile(0, 30, PlayerTeach.Type.PasstiveSkill, (DataKey.FirstRechargeRMB.ToString(), "30"), (DataKey.AlreadyRechargeRMB.ToString(), "50"));
 		string run = PlayerRun.Run(dir, "frames 100", "click Btn_GotoGift", "frames 2", "click Gifts/3", "click Buy", "frames 2",
 			"screen UI_Gift(Clone)/Rewards", "click Rewards/OK", "screen UI_Gift(Clone)/Buy", "click Gifts/1", "click Buy",
 			"click BeSureBuy/OK", "click Buy", "click BeSureBuy/OK", "frames 2", "screen UI_Gift(Clone)/Buy", "quit");
 		Assert.Contains("Text \"已购买\"", run);
 		Assert.Contains("Text \"6元购买\"", run);
-		Assert.Equal("90", PlayerRun.ReadPref(dir, DataKey.PlayerHC.ToString()));      // 30 + 2 × 30
+		Assert.Equal("90", PlayerRun.ReadPref(dir, DataKey.PlayerHC.ToString()));      // 30 + 2 × the first recharge (30)
 		Assert.Equal("5000", PlayerRun.ReadPref(dir, DataKey.PlayerGold.ToString()));
 		Assert.Equal("3,", PlayerRun.ReadPref(dir, DataKey.AlreadyGetGift.ToString()));
 		Assert.Contains("3,", PlayerRun.ReadPref(dir, DataKey.AlreadyBuyGift.ToString()));

@@ -37,7 +37,7 @@ public class UIScrollTool : MonoBehaviour {
 				i++;
 			}
 		}
-		endPos = 1 - (float)index/(float)i *((float)i/(float)(i-1));
+		endPos = i > 1 ? 1 - (float)index/(float)i *((float)i/(float)(i-1)) : 1f;
 
 	}
 
@@ -59,7 +59,7 @@ public class UIScrollTool : MonoBehaviour {
 	public static void SetPostion(ScrollRect sr, int index)
 	{
 		int i = sr.content.transform.childCount;
-		sr.verticalNormalizedPosition = 1 - (float)index/(float)i *((float)i/(float)(i-1));
+		sr.verticalNormalizedPosition = i > 1 ? 1 - (float)index/(float)i *((float)i/(float)(i-1)) : 1f;
 	}
 
 	//把列表滚动到最底下

@@ -663,7 +663,7 @@ public class UISkill : UIControl
     {
         if (!x.itemInfo.isUnlock)
         {
-            return 1;
+            return y.itemInfo.isUnlock ? 1 : x.itemBookId.CompareTo(y.itemBookId);
         }
 
         if (!y.itemInfo.isUnlock)

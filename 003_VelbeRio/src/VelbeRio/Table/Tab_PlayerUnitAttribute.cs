@@ -254,7 +254,7 @@ namespace VelbeRio.Table
         
 		/// <summary>
 		/// Keyed by the parsed server m_ID. The ten int.Parse calls throw on null or non-numeric
-		/// strings. m_BigSkill is not assigned on this path, so it stays 0.
+		/// strings. m_BigSkill is taken from slot 3, as on the text path.
 		/// </summary>
 		public static bool LoadTableByNet(Dictionary<int, object> _tab)
 		{
@@ -280,6 +280,7 @@ namespace VelbeRio.Table
                 _sPlayerUnitAttribute.m_ExpenditureType = int.Parse(Table_List[i].m_ExpenditureType);
                 _sPlayerUnitAttribute.m_Price = int.Parse(Table_List[i].m_Price);
                 _sPlayerUnitAttribute.m_Portrait_S = int.Parse(Table_List[i].m_Portrait_S);
+                _sPlayerUnitAttribute.m_BigSkill = _sPlayerUnitAttribute.m_BaseSkillItem[3];
                 var m_ID = int.Parse(Table_List[i].m_ID);
                 if (_tab.ContainsKey(m_ID))
                 {

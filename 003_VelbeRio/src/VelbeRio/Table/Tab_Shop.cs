@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Globalization;
 using UnityEngine;
 using ProtoMsg;
 
@@ -218,9 +219,9 @@ namespace VelbeRio.Table
 			Tab_Shop _instance				= new Tab_Shop();
 			
 			// A cell that is not a string becomes null through "as", and Convert turns null into
-			// 0. Non-numeric text throws FormatException. Parsing uses the current culture, so the
-			// decimal separator depends on the device locale.
-			_instance.m_BuyCd				= Convert.ToSingle( valuesList[ (int)_ID.ID_BUYCD ] as string );
+			// 0. Non-numeric text throws FormatException. The cooldown is parsed with the invariant
+			// culture, so its decimal separator is always a dot.
+			_instance.m_BuyCd				= Convert.ToSingle( valuesList[ (int)_ID.ID_BUYCD ] as string, CultureInfo.InvariantCulture );
 			_instance.m_Class				= Convert.ToInt32( valuesList[ (int)_ID.ID_CLASS ] as string );
 			_instance.m_Desc				= Convert.ToInt32( valuesList[ (int)_ID.ID_DESC ] as string );
 			_instance.m_Hot					= Convert.ToInt32( valuesList[ (int)_ID.ID_HOT ] as string );
@@ -258,7 +259,7 @@ namespace VelbeRio.Table
                 Tab_Shop tab_shop = new Tab_Shop();
                 // int.Parse throws on null, whereas the file path turns a missing value into 0.
                 tab_shop.m_ID = int.Parse(Table_List[i].m_ID);
-				tab_shop.m_BuyCd = float.Parse(Table_List[i].m_BuyCd);
+				tab_shop.m_BuyCd = float.Parse(Table_List[i].m_BuyCd, CultureInfo.InvariantCulture);
 				tab_shop.m_Class = int.Parse(Table_List[i].m_Class);
 				tab_shop.m_Desc = int.Parse(Table_List[i].m_Desc);
 				tab_shop.m_Hot = int.Parse(Table_List[i].m_Hot);

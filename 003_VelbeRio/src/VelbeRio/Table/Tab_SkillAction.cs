@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Globalization;
 using UnityEngine;
 using ProtoMsg;
 
@@ -206,13 +207,12 @@ namespace VelbeRio.Table
 			_instance.m_Damp						= Convert.ToInt32( valuesList[ (int)_ID.ID_DAMP ] as string );
 			_instance.m_ID							= Convert.ToInt32( valuesList[ (int)_ID.ID_ID ] as string );
 			_instance.m_MotionCurveType				= Convert.ToInt32( valuesList[ (int)_ID.ID_MOTIONCURVETYPE ] as string );
-			// Float parsing follows the current culture. For example, "1.5" may fail or misread on
-			// a locale that uses a comma as the decimal separator.
-			_instance.m_MoveSpeed					= Convert.ToSingle( valuesList[ (int)_ID.ID_MOVESPEED ] as string );
+			// Float parsing uses the invariant culture, so "1.5" reads the same on every locale.
+			_instance.m_MoveSpeed					= Convert.ToSingle( valuesList[ (int)_ID.ID_MOVESPEED ] as string, CultureInfo.InvariantCulture );
 			_instance.m_MoveType					= Convert.ToInt32( valuesList[ (int)_ID.ID_MOVETYPE ] as string );
 			_instance.m_Name						= valuesList[ (int)_ID.ID_NAME ] as string;
 			_instance.m_Physical					= Convert.ToInt32( valuesList[ (int)_ID.ID_PHYSICAL ] as string );
-			_instance.m_Rate						= Convert.ToSingle( valuesList[ (int)_ID.ID_RATE ] as string );
+			_instance.m_Rate						= Convert.ToSingle( valuesList[ (int)_ID.ID_RATE ] as string, CultureInfo.InvariantCulture );
 			_instance.m_TargetLock					= Convert.ToInt32( valuesList[ (int)_ID.ID_TARGETLOCK ] as string );
 			_instance.m_Para[0]						= valuesList[ (int)_ID.ID_PARA1 ] as string;
 			_instance.m_Para[1]						= valuesList[ (int)_ID.ID_PARA2 ] as string;
@@ -249,11 +249,11 @@ namespace VelbeRio.Table
 				tab_skillaction.m_MotionCurveType = int.Parse(Table_List[i].m_MotionCurveType);
 				// Same culture rule as the file path, but a null value throws here instead of
 				// giving 0.
-				tab_skillaction.m_MoveSpeed = float.Parse(Table_List[i].m_MoveSpeed);
+				tab_skillaction.m_MoveSpeed = float.Parse(Table_List[i].m_MoveSpeed, CultureInfo.InvariantCulture);
 				tab_skillaction.m_MoveType = int.Parse(Table_List[i].m_MoveType);
 				tab_skillaction.m_Name = Table_List[i].m_Name;
 				tab_skillaction.m_Physical = int.Parse(Table_List[i].m_Physical);
-				tab_skillaction.m_Rate = float.Parse(Table_List[i].m_Rate);
+				tab_skillaction.m_Rate = float.Parse(Table_List[i].m_Rate, CultureInfo.InvariantCulture);
 				tab_skillaction.m_TargetLock = int.Parse(Table_List[i].m_TargetLock);
 				// More than 10 server values throws IndexOutOfRangeException. Fewer values leave
 				// the remaining slots null.

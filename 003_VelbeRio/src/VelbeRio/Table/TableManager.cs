@@ -92,10 +92,9 @@ namespace VelbeRio.Table
         public static bool ReaderPList(string xmlFile, SerializableTable _fun, Dictionary<int, object> _object)
         {
             string text_value = FileManager.GetFileString(xmlFile, false);
-            // Turning CRLF into a lone CR and then splitting on CR gives one entry per line for
-            // both Windows and old Mac line endings. A file with a single LF ending would come
-            // through as one long line.
-            string[] text_lines = text_value.Replace("\r\n", "\r").Split('\r');
+            // Turning CRLF and lone LF into a lone CR and then splitting on CR gives one entry per
+            // line for Windows, Unix and old Mac line endings.
+            string[] text_lines = text_value.Replace("\r\n", "\r").Replace('\n', '\r').Split('\r');
 
             // The type row is read by index, so a file with fewer than two lines throws here.
             string types_line = text_lines[1];

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Xml;
 using System.Collections.Generic;
 
@@ -256,9 +257,9 @@ namespace VelbeRio.Table
 		//分割Vector3坐标字符串
 		public static Vector3 SplitStringToVect3(string playdot){
 			string[] p = playdot.Split (',');
-			// float.Parse uses the current culture. Under a culture with a comma decimal
-			// separator, "0.5" would not parse as a half.
-			Vector3 listpos = new Vector3 (float.Parse(p [0]), float.Parse(p [1]), float.Parse(p [2]));
+			// float.Parse uses the invariant culture, so "0.5" parses as a half under any
+			// device culture.
+			Vector3 listpos = new Vector3 (float.Parse(p [0], CultureInfo.InvariantCulture), float.Parse(p [1], CultureInfo.InvariantCulture), float.Parse(p [2], CultureInfo.InvariantCulture));
 			return listpos;
 		}
 		

@@ -139,6 +139,7 @@ namespace VelbeRio.Updater
                 else
                 {
                     abRef.assetBundle = www.assetBundle;
+                    dictAssetBundleRefs[downloadUrl + _version.ToString()] = abRef;
                     downloadResult = DownloadResult.DROk;
                     strMsg = "Download file ok : " + downloadUrl;
                 }

@@ -31,7 +31,14 @@ namespace VelbeRio.Updater
         }
         public static bool LoadJsonData(string _str, ref JsonData _jsonData)
         {
-            _jsonData = JsonMapper.ToObject(_str);
+            try
+            {
+                _jsonData = JsonMapper.ToObject(_str);
+            }
+            catch (JsonException)
+            {
+                _jsonData = null;
+            }
             if (_jsonData != null)
                 return true;
             Debug.LogWarning("Unable to parse Json file");

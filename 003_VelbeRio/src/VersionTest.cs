@@ -98,10 +98,11 @@ public class VersionTest : MonoBehaviour
 					ResMgr.bundles.Add (ResMgr.versionResDatas [i].resName, tempBundle);
 				}
 			}
-			// Runs even when the file is missing, so the name must already be in bundles or the
-			// lookup throws.
-			GameObject tempGo = ResMgr.bundles [ResMgr.versionResDatas [i].resName].LoadAsset ("Cube") as GameObject;
-			Object.Instantiate (tempGo);
+			// Runs even when the file is missing; names not in bundles are skipped.
+			if (ResMgr.bundles.ContainsKey (ResMgr.versionResDatas [i].resName)) {
+				GameObject tempGo = ResMgr.bundles [ResMgr.versionResDatas [i].resName].LoadAsset ("Cube") as GameObject;
+				Object.Instantiate (tempGo);
+			}
 		}
 
 	}

@@ -4,6 +4,7 @@ using VelbeRio.Table;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Globalization;
 
 public static class GlobalFunction
 {
@@ -993,7 +994,7 @@ public static class GlobalFunction
     public static void ModifySkillCD(Actor acceptor , string param1,string param2)
     {
         int skillIndex = int.Parse(param1);
-        float cd = float.Parse(param2);
+        float cd = float.Parse(param2, CultureInfo.InvariantCulture);
         acceptor.ModifySkillCD(skillIndex, cd);
     }
     /// <summary>
@@ -1472,7 +1473,7 @@ public static class GlobalFunction
     {
         if (paramData != null)
         {
-            float param1 = float.Parse(paramData.GetParam(0));
+            float param1 = float.Parse(paramData.GetParam(0), CultureInfo.InvariantCulture);
             int param2 = int.Parse(paramData.GetParam(1));
             // The step is the elapsed skill time divided by param1, rounded up, then clamped to
             // param2 - 1. It then picks a parameter slot. For example, time 2.5 with param1 1
@@ -2165,7 +2166,7 @@ public static class GlobalFunction
                     {
                         // Parse throws on bad table text. Each target moves the sender again, so
                         // the last target wins.
-                        sender.TeleportToActorBack(accepter, float.Parse(tempParas.GetParam(0)), int.Parse(tempParas.GetParam(1)));
+                        sender.TeleportToActorBack(accepter, float.Parse(tempParas.GetParam(0), CultureInfo.InvariantCulture), int.Parse(tempParas.GetParam(1)));
                     }
                     break;
                 case 52:

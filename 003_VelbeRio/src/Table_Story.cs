@@ -1,6 +1,7 @@
 using UnityEngine;
 using System.Collections.Generic;
 using System.Xml;
+using System.Globalization;
 
 /// <summary>
 /// 标题漫画故事表：每一行是一幅（sheet）中的一页（page）
@@ -99,12 +100,12 @@ public class Table_Story
             page.pageSoundName = node.SelectSingleNode("pageSoundName").InnerText;
             page.initPostion = SplitStringToVect3(node.SelectSingleNode("initPostion").InnerText);
             page.endPostion = SplitStringToVect3(node.SelectSingleNode("endPostion").InnerText);
-            page.speedMove = float.Parse(node.SelectSingleNode("speedMove").InnerText);
-            page.intialpha = float.Parse(node.SelectSingleNode("initalpha").InnerText);
-            page.endalpha = float.Parse(node.SelectSingleNode("endalpha").InnerText);
-            page.speedAlpha = float.Parse(node.SelectSingleNode("speedAlpha").InnerText);
+            page.speedMove = float.Parse(node.SelectSingleNode("speedMove").InnerText, CultureInfo.InvariantCulture);
+            page.intialpha = float.Parse(node.SelectSingleNode("initalpha").InnerText, CultureInfo.InvariantCulture);
+            page.endalpha = float.Parse(node.SelectSingleNode("endalpha").InnerText, CultureInfo.InvariantCulture);
+            page.speedAlpha = float.Parse(node.SelectSingleNode("speedAlpha").InnerText, CultureInfo.InvariantCulture);
             page.pageTextID = int.Parse(node.SelectSingleNode("pageTextID").InnerText);
-            page.pageTime = float.Parse(node.SelectSingleNode("pageTime").InnerText);
+            page.pageTime = float.Parse(node.SelectSingleNode("pageTime").InnerText, CultureInfo.InvariantCulture);
             story._pageinfo = page;
 
             _sheetInfo.Add(story);
@@ -115,6 +116,6 @@ public class Table_Story
     static Vector3 SplitStringToVect3(string text)
     {
         string[] p = text.Split(',');
-        return new Vector3(float.Parse(p[0]), float.Parse(p[1]), float.Parse(p[2]));
+        return new Vector3(float.Parse(p[0], CultureInfo.InvariantCulture), float.Parse(p[1], CultureInfo.InvariantCulture), float.Parse(p[2], CultureInfo.InvariantCulture));
     }
 }

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System;
 using System.Xml;
 using ProtoMsg;
+using System.Globalization;
 
 /// <summary>
 /// 音乐配置表
@@ -225,7 +226,7 @@ public class Table_music
 
             // Any non-zero PlayMode value counts as looping, not just 1.
             music._IsLoop = (int.Parse(Table_List[i]._IsLoop) == 0 ? false : true);
-            music._Volume = float.Parse(Table_List[i]._Volume);
+            music._Volume = float.Parse(Table_List[i]._Volume, CultureInfo.InvariantCulture);
             // Duplicate names are skipped here, but AddData below still files the duplicate row
             // under its animation name.
             if (!_musicDictionary.ContainsKey(music._Name))
@@ -822,7 +823,7 @@ public class Table_music
             music._IsLoop = (int.Parse(_xmltemp.InnerText) == 0 ? false : true);
 
             _xmltemp = _xmllist[i].SelectSingleNode("Volume");
-            music._Volume = float.Parse(_xmltemp.InnerText);
+            music._Volume = float.Parse(_xmltemp.InnerText, CultureInfo.InvariantCulture);
             // Both loaders fill the same static tables. Running both, or either one twice, repeats
             // animation keys, and AddData then throws.
             if (!_musicDictionary.ContainsKey(music._Name))
@@ -1060,7 +1061,7 @@ public class Table_music
         {
             // Parsing follows the current culture, so "0.5" may fail where the decimal separator
             // is a comma.
-            xx[i] = float.Parse(arrTemp[i]);
+            xx[i] = float.Parse(arrTemp[i], CultureInfo.InvariantCulture);
         }
         return xx;
     }

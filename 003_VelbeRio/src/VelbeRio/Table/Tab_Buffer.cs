@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using ProtoMsg;
 using System;
 using System.Collections;
+using System.Globalization;
 
 namespace VelbeRio.Table
 {
@@ -282,7 +283,7 @@ namespace VelbeRio.Table
 			temp.m_BuffGroupID = System.Convert.ToInt32(valuesList[(int)Tab_Buffer._ID.ID_BUFFGROUPID] as string);
 			// The only float field; Convert.ToSingle uses the current culture, so a decimal comma
 			// or point depends on it.
-			temp.m_BuffTime = System.Convert.ToSingle(valuesList[(int)Tab_Buffer._ID.ID_BUFFTIME] as string);
+			temp.m_BuffTime = System.Convert.ToSingle(valuesList[(int)Tab_Buffer._ID.ID_BUFFTIME] as string, CultureInfo.InvariantCulture);
 			temp.m_BuffType = System.Convert.ToInt32(valuesList[(int)Tab_Buffer._ID.ID_BUFFTYPE] as string);
 			temp.m_DOTDetonateEffect = System.Convert.ToInt32(valuesList[(int)Tab_Buffer._ID.ID_DOTDETONATEEFFECT] as string);
 			temp.m_DOTEffect = System.Convert.ToInt32(valuesList[(int)Tab_Buffer._ID.ID_DOTEFFECT] as string);
@@ -328,7 +329,7 @@ namespace VelbeRio.Table
 				_temp.m_BuffEffectType = int.Parse( Table_List[i].m_BuffEffectType );
 				_temp.m_BuffGroupID = int.Parse( Table_List[i].m_BuffGroupID );
 				// float.Parse also uses the current culture, for example "1.5" versus "1,5".
-				_temp.m_BuffTime = float.Parse( Table_List[i].m_BuffTime );
+				_temp.m_BuffTime = float.Parse( Table_List[i].m_BuffTime, CultureInfo.InvariantCulture );
 				_temp.m_BuffType = int.Parse( Table_List[i].m_BuffType );
 				_temp.m_DOTDetonateEffect = int.Parse( Table_List[i].m_DOTDetonateEffect );
 				_temp.m_DOTEffect = int.Parse( Table_List[i].m_DOTEffect );

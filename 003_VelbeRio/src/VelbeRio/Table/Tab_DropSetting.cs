@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using UnityEngine;
 using VelbeRio;
 using VelbeRio.Table;
@@ -509,9 +510,9 @@ namespace VelbeRio.Table
                 Tab_DropSetting pInfo = new Tab_DropSetting();
                 // float.Parse throws on an empty or null coefficient string, unlike
                 // Convert.ToSingle on the file path, which maps null to 0.
-                pInfo.m_CoefficientIS = float.Parse(Table_List[i].m_CoefficientIS);
-                pInfo.m_CoefficientP = float.Parse(Table_List[i].m_CoefficientP);
-                pInfo.m_CoefficientRS = float.Parse(Table_List[i].m_CoefficientRS);
+                pInfo.m_CoefficientIS = float.Parse(Table_List[i].m_CoefficientIS, CultureInfo.InvariantCulture);
+                pInfo.m_CoefficientP = float.Parse(Table_List[i].m_CoefficientP, CultureInfo.InvariantCulture);
+                pInfo.m_CoefficientRS = float.Parse(Table_List[i].m_CoefficientRS, CultureInfo.InvariantCulture);
                 pInfo.m_ID = int.Parse(Table_List[i].m_ID);
                 // GetNodeCount is called on the record itself, so the copy length always follows
                 // that method's literal.
@@ -615,9 +616,9 @@ namespace VelbeRio.Table
                    , valuesList.Count);
             }
             Tab_DropSetting pInfo = new Tab_DropSetting();
-            pInfo.m_CoefficientIS = System.Convert.ToSingle(valuesList[(int)_ID.ID_COEFFICIENT_IS] as string);
-            pInfo.m_CoefficientP = System.Convert.ToSingle(valuesList[(int)_ID.ID_COEFFICIENT_P] as string);
-            pInfo.m_CoefficientRS = System.Convert.ToSingle(valuesList[(int)_ID.ID_COEFFICIENT_RS] as string);
+            pInfo.m_CoefficientIS = System.Convert.ToSingle(valuesList[(int)_ID.ID_COEFFICIENT_IS] as string, CultureInfo.InvariantCulture);
+            pInfo.m_CoefficientP = System.Convert.ToSingle(valuesList[(int)_ID.ID_COEFFICIENT_P] as string, CultureInfo.InvariantCulture);
+            pInfo.m_CoefficientRS = System.Convert.ToSingle(valuesList[(int)_ID.ID_COEFFICIENT_RS] as string, CultureInfo.InvariantCulture);
             pInfo.m_ID = System.Convert.ToInt32(valuesList[(int)_ID.ID_ID] as string);
             // Each assignment uses the enum name, not arithmetic, so the file's node columns may
             // only move by editing the enum. The array index is always the node number minus 1.

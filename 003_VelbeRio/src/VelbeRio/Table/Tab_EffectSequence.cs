@@ -7,6 +7,7 @@ using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
 using ProtoMsg;
+using System.Globalization;
 
 namespace VelbeRio.Table
 {
@@ -238,10 +239,10 @@ namespace VelbeRio.Table
             Tab_EffectSequence tab = new Tab_EffectSequence();
             // A cell that is not a string becomes null after the "as" cast, and Convert.ToSingle
             // of null yields 0 rather than throwing; a non-numeric string does throw.
-            tab.m_DelayTime[0] = System.Convert.ToSingle(valuesList[(int)_ID.ID_DELAYTIME1] as string);
-            tab.m_DelayTime[1] = System.Convert.ToSingle(valuesList[(int)_ID.ID_DELAYTIME2] as string);
-            tab.m_DelayTime[2] = System.Convert.ToSingle(valuesList[(int)_ID.ID_DELAYTIME3] as string);
-            tab.m_DelayTime[3] = System.Convert.ToSingle(valuesList[(int)_ID.ID_DELAYTIME4] as string);
+            tab.m_DelayTime[0] = System.Convert.ToSingle(valuesList[(int)_ID.ID_DELAYTIME1] as string, CultureInfo.InvariantCulture);
+            tab.m_DelayTime[1] = System.Convert.ToSingle(valuesList[(int)_ID.ID_DELAYTIME2] as string, CultureInfo.InvariantCulture);
+            tab.m_DelayTime[2] = System.Convert.ToSingle(valuesList[(int)_ID.ID_DELAYTIME3] as string, CultureInfo.InvariantCulture);
+            tab.m_DelayTime[3] = System.Convert.ToSingle(valuesList[(int)_ID.ID_DELAYTIME4] as string, CultureInfo.InvariantCulture);
             tab.m_EffectId[0] = System.Convert.ToInt32(valuesList[(int)_ID.ID_EFFECTID1] as string);
             tab.m_EffectId[1] = System.Convert.ToInt32(valuesList[(int)_ID.ID_EFFECTID2] as string);
             tab.m_EffectId[2] = System.Convert.ToInt32(valuesList[(int)_ID.ID_EFFECTID3] as string);

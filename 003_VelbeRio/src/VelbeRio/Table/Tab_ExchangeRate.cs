@@ -6,6 +6,7 @@ using UnityEngine;
 
 using System.Collections;
 using System.Collections.Generic;
+using System.Globalization;
 using ProtoMsg;
 
 namespace VelbeRio.Table
@@ -74,7 +75,7 @@ namespace VelbeRio.Table
                 tab.m_ID = int.Parse(Table_List[i].m_ID);
                 // float.Parse follows the current culture, so a price like "6.5" can fail or
                 // misread where the decimal separator is a comma.
-                tab.m_Price = float.Parse(Table_List[i].m_Price);
+                tab.m_Price = float.Parse(Table_List[i].m_Price, CultureInfo.InvariantCulture);
                 int key = int.Parse(Table_List[i].m_ID);
                 if (_tab.ContainsKey(key))
                 {
@@ -167,7 +168,7 @@ namespace VelbeRio.Table
             tab.m_CMCC = valuesList[(int)_ID.ID_CMCC] as string;
             tab.m_ID = System.Convert.ToInt32(valuesList[(int)_ID.ID_ID] as string);
             // Convert.ToSingle also follows the current culture when reading the price column.
-            tab.m_Price = System.Convert.ToSingle(valuesList[(int)_ID.ID_PRICE] as string);
+            tab.m_Price = System.Convert.ToSingle(valuesList[(int)_ID.ID_PRICE] as string, CultureInfo.InvariantCulture);
             if (_object.ContainsKey(nkey))
             {
                 Debug.Log(nkey.ToString());

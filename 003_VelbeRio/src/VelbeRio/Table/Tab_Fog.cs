@@ -6,6 +6,7 @@ using UnityEngine;
 
 using System.Collections;
 using System.Collections.Generic;
+using System.Globalization;
 using ProtoMsg;
 
 namespace VelbeRio.Table
@@ -79,7 +80,7 @@ namespace VelbeRio.Table
                 tab.m_FogColorR = int.Parse(Table_List[i].m_FogColorR);
                 // float.Parse follows the current culture, so the density text must use the
                 // matching decimal separator.
-                tab.m_FogDensity = float.Parse(Table_List[i].m_FogDensity);
+                tab.m_FogDensity = float.Parse(Table_List[i].m_FogDensity, CultureInfo.InvariantCulture);
                 // The mode is stored as a raw integer; no check limits it to the values listed on
                 // the FogMode property.
                 tab.m_FogMode = int.Parse(Table_List[i].m_FogMode);
@@ -187,7 +188,7 @@ namespace VelbeRio.Table
             tab.m_FogColorB = System.Convert.ToInt32(valuesList[(int)_ID.ID_FOGCOLOR_B] as string);
             tab.m_FogColorG = System.Convert.ToInt32(valuesList[(int)_ID.ID_FOGCOLOR_G] as string);
             tab.m_FogColorR = System.Convert.ToInt32(valuesList[(int)_ID.ID_FOGCOLOR_R] as string);
-            tab.m_FogDensity = System.Convert.ToSingle(valuesList[(int)_ID.ID_FOGDENSITY] as string);
+            tab.m_FogDensity = System.Convert.ToSingle(valuesList[(int)_ID.ID_FOGDENSITY] as string, CultureInfo.InvariantCulture);
             // A null cell gives mode 0 through Convert.ToInt32, the same value as the first listed
             // mode, so a missing value cannot be told from it.
             tab.m_FogMode = System.Convert.ToInt32(valuesList[(int)_ID.ID_FOGMODE] as string);

@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Collections;
 using System.Collections.Generic;
+using System.Globalization;
 
 namespace VelbeRio.Table
 {
@@ -175,12 +176,12 @@ namespace VelbeRio.Table
 			for (int i = 0; i < Table_List.Count; i++)
 			{
 				Tab_Gate v = new Tab_Gate();
-				v.m_AdditionalDropProbability = float.Parse(Table_List[i].m_AdditionalDropProbability);
+				v.m_AdditionalDropProbability = float.Parse(Table_List[i].m_AdditionalDropProbability, CultureInfo.InvariantCulture);
 				v.m_AlwaysDropItem = int.Parse(Table_List[i].m_AlwaysDropItem);
 
 				v.m_AlwaysMaxNumber = int.Parse(Table_List[i].m_AlwaysMaxNumber);
 				v.m_AlwaysMinNumber = int.Parse(Table_List[i].m_AlwaysMinNumber);
-				v.m_CoinDropRatio = float.Parse(Table_List[i].m_CoinDropRatio);
+				v.m_CoinDropRatio = float.Parse(Table_List[i].m_CoinDropRatio, CultureInfo.InvariantCulture);
 				v.m_DamageAppraise = int.Parse(Table_List[i].m_DamageAppraise);
 				v.m_DefaultNpcTeam = int.Parse(Table_List[i].m_DefaultNpcTeam);
 				v.m_DefaultRegionEvent = int.Parse(Table_List[i].m_DefaultRegionEvent);
@@ -197,7 +198,7 @@ namespace VelbeRio.Table
 				{
 					v.m_DropWeight[j] = Table_List[i].m_DropWeight[j];
 				}
-				v.m_ExpDropRatio = float.Parse(Table_List[i].m_ExpDropRatio);
+				v.m_ExpDropRatio = float.Parse(Table_List[i].m_ExpDropRatio, CultureInfo.InvariantCulture);
 		
 				v.m_FinishChapterNpcTeam = int.Parse(Table_List[i].m_FinishChapterNpcTeam);
 				v.m_FinishRegionEvent = int.Parse(Table_List[i].m_FinishRegionEvent);
@@ -685,11 +686,11 @@ namespace VelbeRio.Table
 			}
 
 			Tab_Gate v = new Tab_Gate();
-			v.m_AdditionalDropProbability = Convert.ToSingle(valuesList[(int)_ID.ID_ADDITIONALDROPPROBABILITY] as string);
+			v.m_AdditionalDropProbability = Convert.ToSingle(valuesList[(int)_ID.ID_ADDITIONALDROPPROBABILITY] as string, CultureInfo.InvariantCulture);
 			v.m_AlwaysDropItem = Convert.ToInt32(valuesList[(int)_ID.ID_ALWAYSDROPITEM] as string);
 			v.m_AlwaysMaxNumber = Convert.ToInt32(valuesList[(int)_ID.ID_ALWAYSMAXNUMBER] as string);
 			v.m_AlwaysMinNumber = Convert.ToInt32(valuesList[(int)_ID.ID_ALWAYSMINNUMBER] as string);
-			v.m_CoinDropRatio = Convert.ToSingle(valuesList[(int)_ID.ID_COINDROPRATIO] as string);
+			v.m_CoinDropRatio = Convert.ToSingle(valuesList[(int)_ID.ID_COINDROPRATIO] as string, CultureInfo.InvariantCulture);
 			v.m_DamageAppraise = Convert.ToInt32(valuesList[(int)_ID.ID_DAMAGEAPPRAISE] as string);
 			v.m_DefaultNpcTeam = Convert.ToInt32(valuesList[(int)_ID.ID_DEFAULTNPCTEAM] as string);
 			v.m_DefaultRegionEvent = Convert.ToInt32(valuesList[(int)_ID.ID_DEFAULTREGIONEVENT] as string);
@@ -707,7 +708,7 @@ namespace VelbeRio.Table
 			v.m_DropWeight[2]=Convert.ToInt32(valuesList[(int)_ID.ID_DROPWEIGHT_3] as string);
 			v.m_DropWeight[3]=Convert.ToInt32(valuesList[(int)_ID.ID_DROPWEIGHT_4] as string);
 			v.m_DropWeight[4]=Convert.ToInt32(valuesList[(int)_ID.ID_DROPWEIGHT_5] as string);
-			v.m_ExpDropRatio = Convert.ToSingle(valuesList[(int)_ID.ID_EXPDROPRATIO] as string);
+			v.m_ExpDropRatio = Convert.ToSingle(valuesList[(int)_ID.ID_EXPDROPRATIO] as string, CultureInfo.InvariantCulture);
 			v.m_FinishChapterNpcTeam = Convert.ToInt32(valuesList[(int)_ID.ID_FINISHCHAPTERNPCTEAM] as string);
 			v.m_FinishRegionEvent = Convert.ToInt32(valuesList[(int)_ID.ID_FINISHREGIONEVENT] as string);
 			v.m_FirstNpcTeam = Convert.ToInt32(valuesList[(int)_ID.ID_FIRSTNPCTEAM] as string);

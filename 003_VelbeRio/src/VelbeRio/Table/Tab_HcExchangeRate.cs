@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Collections;
 using System.Collections.Generic;
+using System.Globalization;
 
 namespace VelbeRio.Table
 {
@@ -108,7 +109,7 @@ namespace VelbeRio.Table
 			}
 
 			Tab_HcExchangeRate v = new Tab_HcExchangeRate();
-			v.m_ExchangeRate = Convert.ToSingle(valuesList[(int)_ID.ID_EXCHANGERATE] as string);
+			v.m_ExchangeRate = Convert.ToSingle(valuesList[(int)_ID.ID_EXCHANGERATE] as string, CultureInfo.InvariantCulture);
 			v.m_ID = Convert.ToInt32(valuesList[(int)_ID.ID_ID] as string);
 			if (_object.ContainsKey(nkey))
 			{
@@ -130,7 +131,7 @@ namespace VelbeRio.Table
 			for (int i = 0; i < Table_List.Count; i++)
 			{
 				Tab_HcExchangeRate v = new Tab_HcExchangeRate();
-				v.m_ExchangeRate = float.Parse(Table_List[i].m_ExchangeRate);
+				v.m_ExchangeRate = float.Parse(Table_List[i].m_ExchangeRate, CultureInfo.InvariantCulture);
 				v.m_ID = int.Parse(Table_List[i].m_ID);
 				int key = int.Parse(Table_List[i].m_ID);
 				if (_tab.ContainsKey(key))

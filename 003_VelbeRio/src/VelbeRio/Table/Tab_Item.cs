@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using static Actor;
 
 namespace VelbeRio.Table
@@ -393,9 +394,9 @@ public class Tab_Item
 
 		addItem.m_Explain = Convert.ToInt32(valuesList[(int)_ID.ID_EXPLAIN] as string);
 
-		addItem.m_ExplainPar[0] = Convert.ToSingle(valuesList[(int)_ID.ID_EXPLAINPAR_1] as string);
-		addItem.m_ExplainPar[1] = Convert.ToSingle(valuesList[(int)_ID.ID_EXPLAINPAR_2] as string);
-		addItem.m_ExplainPar[2] = Convert.ToSingle(valuesList[(int)_ID.ID_EXPLAINPAR_3] as string);
+		addItem.m_ExplainPar[0] = Convert.ToSingle(valuesList[(int)_ID.ID_EXPLAINPAR_1] as string, CultureInfo.InvariantCulture);
+		addItem.m_ExplainPar[1] = Convert.ToSingle(valuesList[(int)_ID.ID_EXPLAINPAR_2] as string, CultureInfo.InvariantCulture);
+		addItem.m_ExplainPar[2] = Convert.ToSingle(valuesList[(int)_ID.ID_EXPLAINPAR_3] as string, CultureInfo.InvariantCulture);
 
 		addItem.m_GetItemNumber[0] = Convert.ToInt32(valuesList[(int)_ID.ID_GETITEMNUMBER] as string);
 		addItem.m_GetItemNumber[1] = Convert.ToInt32(valuesList[(int)_ID.ID_GETITEMNUMBER2] as string);

@@ -7,6 +7,7 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using System.IO;
+using System.Globalization;
 namespace VelbeRio.Table
 {
 /// <summary>
@@ -181,17 +182,17 @@ public class Tab_Missile
 
 		// Convert.ToSingle uses the current culture, so a decimal point in the file may parse
 		// differently on machines with other number formats; a null cell gives 0.
-		data.m_Param[0] = System.Convert.ToSingle(valuesList[(int)_ID.ID_PARAM1] as string);
+		data.m_Param[0] = System.Convert.ToSingle(valuesList[(int)_ID.ID_PARAM1] as string, CultureInfo.InvariantCulture);
 
-		data.m_Param[1] = System.Convert.ToSingle(valuesList[(int)_ID.ID_PARAM2] as string);
+		data.m_Param[1] = System.Convert.ToSingle(valuesList[(int)_ID.ID_PARAM2] as string, CultureInfo.InvariantCulture);
 
-		data.m_Param[2] = System.Convert.ToSingle(valuesList[(int)_ID.ID_PARAM3] as string);
+		data.m_Param[2] = System.Convert.ToSingle(valuesList[(int)_ID.ID_PARAM3] as string, CultureInfo.InvariantCulture);
 
 		data.m_Penetrate =  System.Convert.ToInt32(valuesList[(int)_ID.ID_PENETRATE] as string);
 
 		// Radius comes from column 4, between DirectionMode and MovePath; the column order follows
 		// the enum, not the field order.
-		data.m_Radius =  System.Convert.ToSingle(valuesList[(int)_ID.ID_RADIUS] as string);
+		data.m_Radius =  System.Convert.ToSingle(valuesList[(int)_ID.ID_RADIUS] as string, CultureInfo.InvariantCulture);
 
 		data.m_ReboundBehavior =  System.Convert.ToInt32(valuesList[(int)_ID.ID_REBOUNDBEHAVIOR] as string);
 
@@ -230,7 +231,7 @@ public class Tab_Missile
 		    data.m_Penetrate =  int.Parse(Table_List[i].m_Penetrate);
 
 		    // float.Parse is also culture dependent and throws on null.
-		    data.m_Radius =  float.Parse(Table_List[i].m_Radius);
+		    data.m_Radius =  float.Parse(Table_List[i].m_Radius, CultureInfo.InvariantCulture);
 
 		    data.m_ReboundBehavior =  int.Parse(Table_List[i].m_ReboundBehavior);
 

@@ -3,6 +3,7 @@ namespace VelbeRio.Table
     using System;
     using System.Collections;
     using System.Collections.Generic;
+    using System.Globalization;
     using UnityEngine;
 
     /// <summary>
@@ -352,8 +353,8 @@ namespace VelbeRio.Table
 			device.m_ClosePar[2] = Convert.ToInt32(valuesList[30] as string);
 			// The two create cycle bounds are the only float columns, and nothing here checks that
 			// the bottom is not above the upper.
-			device.m_CreateCycleBottom = Convert.ToSingle(valuesList[0x13] as string);
-			device.m_CreateCycleUpper = Convert.ToSingle(valuesList[20] as string);
+			device.m_CreateCycleBottom = Convert.ToSingle(valuesList[0x13] as string, CultureInfo.InvariantCulture);
+			device.m_CreateCycleUpper = Convert.ToSingle(valuesList[20] as string, CultureInfo.InvariantCulture);
 			device.m_CreateEffect = Convert.ToInt32(valuesList[11] as string);
 			device.m_CreateEndPoint = Convert.ToInt32(valuesList[13] as string);
 			device.m_CreateMode = Convert.ToInt32(valuesList[10] as string);
@@ -419,8 +420,8 @@ namespace VelbeRio.Table
 				}
 				// float.Parse throws on empty or non-numeric text, whereas a null file cell
 				// becomes zero.
-				table.m_CreateCycleBottom = float.Parse(Table_List[i].m_CreateCycleBottom);
-				table.m_CreateCycleUpper = float.Parse(Table_List[i].m_CreateCycleUpper);
+				table.m_CreateCycleBottom = float.Parse(Table_List[i].m_CreateCycleBottom, CultureInfo.InvariantCulture);
+				table.m_CreateCycleUpper = float.Parse(Table_List[i].m_CreateCycleUpper, CultureInfo.InvariantCulture);
 				table.m_CreateEffect = int.Parse(Table_List[i].m_CreateEffect);
 				table.m_CreateEndPoint = int.Parse(Table_List[i].m_CreateEndPoint);
 				table.m_CreateMode = int.Parse(Table_List[i].m_CreateMode);

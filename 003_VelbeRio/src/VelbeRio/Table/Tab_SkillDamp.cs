@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using UnityEngine;
 
 namespace VelbeRio.Table
@@ -119,11 +120,11 @@ namespace VelbeRio.Table
             Tab_SkillDamp tab_Instance = new Tab_SkillDamp();
             // Convert.ToSingle and float.Parse use the current culture, so with a comma decimal
             // separator a value written as 0.5 reads as 5 or fails to parse.
-            tab_Instance.m_DownTime = Convert.ToSingle(valuesList[(int)_ID.ID_DOWNTIME] as string);
+            tab_Instance.m_DownTime = Convert.ToSingle(valuesList[(int)_ID.ID_DOWNTIME] as string, CultureInfo.InvariantCulture);
             tab_Instance.m_ID = Convert.ToInt32(valuesList[(int)_ID.ID_ID] as string);
-            tab_Instance.m_LastTime = Convert.ToSingle(valuesList[(int)_ID.ID_LASTTIME] as string);
-            tab_Instance.m_ScaleValue = Convert.ToSingle(valuesList[(int)_ID.ID_SCALEVALUE] as string);
-            tab_Instance.m_UpTime = Convert.ToSingle(valuesList[(int)_ID.ID_UPTIME] as string);
+            tab_Instance.m_LastTime = Convert.ToSingle(valuesList[(int)_ID.ID_LASTTIME] as string, CultureInfo.InvariantCulture);
+            tab_Instance.m_ScaleValue = Convert.ToSingle(valuesList[(int)_ID.ID_SCALEVALUE] as string, CultureInfo.InvariantCulture);
+            tab_Instance.m_UpTime = Convert.ToSingle(valuesList[(int)_ID.ID_UPTIME] as string, CultureInfo.InvariantCulture);
 
 
             // Duplicate key is logged before Add throws.
@@ -143,11 +144,11 @@ namespace VelbeRio.Table
                 Tab_SkillDamp tab_Instance = new Tab_SkillDamp();
                 // float.Parse throws on an empty or null field, unlike the file path, where a
                 // non-string cell becomes 0.
-                tab_Instance.m_DownTime = float.Parse(Table_List[i].m_DownTime);
+                tab_Instance.m_DownTime = float.Parse(Table_List[i].m_DownTime, CultureInfo.InvariantCulture);
                 tab_Instance.m_ID = int.Parse(Table_List[i].m_ID);
-                tab_Instance.m_LastTime = float.Parse(Table_List[i].m_LastTime);
-                tab_Instance.m_ScaleValue = float.Parse(Table_List[i].m_ScaleValue);
-                tab_Instance.m_UpTime = float.Parse(Table_List[i].m_UpTime);
+                tab_Instance.m_LastTime = float.Parse(Table_List[i].m_LastTime, CultureInfo.InvariantCulture);
+                tab_Instance.m_ScaleValue = float.Parse(Table_List[i].m_ScaleValue, CultureInfo.InvariantCulture);
+                tab_Instance.m_UpTime = float.Parse(Table_List[i].m_UpTime, CultureInfo.InvariantCulture);
 
                 int num = int.Parse(Table_List[i].m_ID);
                 if (_tab.ContainsKey(num))

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
+using System.Globalization;
 
 namespace VelbeRio.Table
 {
@@ -124,12 +125,12 @@ namespace VelbeRio.Table
 
             Tab_SkillShape tab_Instance = new Tab_SkillShape();
             tab_Instance.m_ID = Convert.ToInt32(valuesList[(int)_ID.ID_ID] as string);
-            tab_Instance.m_Par[0] = Convert.ToSingle(valuesList[(int)_ID.ID_PAR_1] as string);
-            tab_Instance.m_Par[1] = Convert.ToSingle(valuesList[(int)_ID.ID_PAR_2] as string);
-            tab_Instance.m_Par[2] = Convert.ToSingle(valuesList[(int)_ID.ID_PAR_3] as string);
-            tab_Instance.m_Para[0] = Convert.ToSingle(valuesList[(int)_ID.ID_PARA_1] as string);
-            tab_Instance.m_Para[1] = Convert.ToSingle(valuesList[(int)_ID.ID_PARA_2] as string);
-            tab_Instance.m_Para[2] = Convert.ToSingle(valuesList[(int)_ID.ID_PARA_3] as string);
+            tab_Instance.m_Par[0] = Convert.ToSingle(valuesList[(int)_ID.ID_PAR_1] as string, CultureInfo.InvariantCulture);
+            tab_Instance.m_Par[1] = Convert.ToSingle(valuesList[(int)_ID.ID_PAR_2] as string, CultureInfo.InvariantCulture);
+            tab_Instance.m_Par[2] = Convert.ToSingle(valuesList[(int)_ID.ID_PAR_3] as string, CultureInfo.InvariantCulture);
+            tab_Instance.m_Para[0] = Convert.ToSingle(valuesList[(int)_ID.ID_PARA_1] as string, CultureInfo.InvariantCulture);
+            tab_Instance.m_Para[1] = Convert.ToSingle(valuesList[(int)_ID.ID_PARA_2] as string, CultureInfo.InvariantCulture);
+            tab_Instance.m_Para[2] = Convert.ToSingle(valuesList[(int)_ID.ID_PARA_3] as string, CultureInfo.InvariantCulture);
             tab_Instance.m_ShapeType = Convert.ToInt32(valuesList[(int)_ID.ID_SHAPETYPE] as string);
 
             if (_object.ContainsKey(nkey))

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using UnityEngine;
 
 namespace VelbeRio.Table
@@ -236,27 +237,27 @@ namespace VelbeRio.Table
             }
 
             Tab_UnitTemplate tab_Instance = new Tab_UnitTemplate();
-            tab_Instance.m_AttackRatio = Convert.ToSingle(valuesList[(int)_ID.ID_ATTACKRATIO] as string);
+            tab_Instance.m_AttackRatio = Convert.ToSingle(valuesList[(int)_ID.ID_ATTACKRATIO] as string, CultureInfo.InvariantCulture);
             tab_Instance.m_BaseAttribute[0] = Convert.ToInt32(valuesList[(int)_ID.ID_BASEATTRIBUTE_1] as string);
             tab_Instance.m_BaseAttribute[1] = Convert.ToInt32(valuesList[(int)_ID.ID_BASEATTRIBUTE_2] as string);
             tab_Instance.m_BaseAttribute[2] = Convert.ToInt32(valuesList[(int)_ID.ID_BASEATTRIBUTE_3] as string);
             tab_Instance.m_BaseAttribute[3] = Convert.ToInt32(valuesList[(int)_ID.ID_BASEATTRIBUTE_4] as string);
             tab_Instance.m_BaseAttribute[4] = Convert.ToInt32(valuesList[(int)_ID.ID_BASEATTRIBUTE_5] as string);
             tab_Instance.m_BaseAttribute[5] = Convert.ToInt32(valuesList[(int)_ID.ID_BASEATTRIBUTE_6] as string);
-            tab_Instance.m_BreakDefend = Convert.ToSingle(valuesList[(int)_ID.ID_BREAKDEFEND] as string);
-            tab_Instance.m_CDReduction = Convert.ToSingle(valuesList[(int)_ID.ID_CDREDUCTION] as string);
-            tab_Instance.m_Crit = Convert.ToSingle(valuesList[(int)_ID.ID_CRIT] as string);
-            tab_Instance.m_CritDamage = Convert.ToSingle(valuesList[(int)_ID.ID_CRITDAMAGE] as string);
-            tab_Instance.m_CritDamageReduce = Convert.ToSingle(valuesList[(int)_ID.ID_CRITDAMAGEREDUCE] as string);
-            tab_Instance.m_CritDodge = Convert.ToSingle(valuesList[(int)_ID.ID_CRITDODGE] as string);
+            tab_Instance.m_BreakDefend = Convert.ToSingle(valuesList[(int)_ID.ID_BREAKDEFEND] as string, CultureInfo.InvariantCulture);
+            tab_Instance.m_CDReduction = Convert.ToSingle(valuesList[(int)_ID.ID_CDREDUCTION] as string, CultureInfo.InvariantCulture);
+            tab_Instance.m_Crit = Convert.ToSingle(valuesList[(int)_ID.ID_CRIT] as string, CultureInfo.InvariantCulture);
+            tab_Instance.m_CritDamage = Convert.ToSingle(valuesList[(int)_ID.ID_CRITDAMAGE] as string, CultureInfo.InvariantCulture);
+            tab_Instance.m_CritDamageReduce = Convert.ToSingle(valuesList[(int)_ID.ID_CRITDAMAGEREDUCE] as string, CultureInfo.InvariantCulture);
+            tab_Instance.m_CritDodge = Convert.ToSingle(valuesList[(int)_ID.ID_CRITDODGE] as string, CultureInfo.InvariantCulture);
             tab_Instance.m_Defend = Convert.ToInt32(valuesList[(int)_ID.ID_DEFEND] as string);
-            tab_Instance.m_FreezeResistance = Convert.ToSingle(valuesList[(int)_ID.ID_FREEZERESISTANCE] as string);
-            tab_Instance.m_HitFreeze = Convert.ToSingle(valuesList[(int)_ID.ID_HITFREEZE] as string);
-            tab_Instance.m_HpRatio = Convert.ToSingle(valuesList[(int)_ID.ID_HPRATIO] as string);
-            tab_Instance.m_HpRecovery = Convert.ToSingle(valuesList[(int)_ID.ID_HPRECOVERY] as string);
-            tab_Instance.m_Sp = Convert.ToSingle(valuesList[(int)_ID.ID_SP] as string);
-            tab_Instance.m_SpGet = Convert.ToSingle(valuesList[(int)_ID.ID_SPGET] as string);
-            tab_Instance.m_SpRecovery = Convert.ToSingle(valuesList[(int)_ID.ID_SPRECOVERY] as string);
+            tab_Instance.m_FreezeResistance = Convert.ToSingle(valuesList[(int)_ID.ID_FREEZERESISTANCE] as string, CultureInfo.InvariantCulture);
+            tab_Instance.m_HitFreeze = Convert.ToSingle(valuesList[(int)_ID.ID_HITFREEZE] as string, CultureInfo.InvariantCulture);
+            tab_Instance.m_HpRatio = Convert.ToSingle(valuesList[(int)_ID.ID_HPRATIO] as string, CultureInfo.InvariantCulture);
+            tab_Instance.m_HpRecovery = Convert.ToSingle(valuesList[(int)_ID.ID_HPRECOVERY] as string, CultureInfo.InvariantCulture);
+            tab_Instance.m_Sp = Convert.ToSingle(valuesList[(int)_ID.ID_SP] as string, CultureInfo.InvariantCulture);
+            tab_Instance.m_SpGet = Convert.ToSingle(valuesList[(int)_ID.ID_SPGET] as string, CultureInfo.InvariantCulture);
+            tab_Instance.m_SpRecovery = Convert.ToSingle(valuesList[(int)_ID.ID_SPRECOVERY] as string, CultureInfo.InvariantCulture);
             tab_Instance.m_ID = Convert.ToInt32(valuesList[(int)_ID.ID_ID] as string);
 
             if (_object.ContainsKey(nkey))
@@ -273,25 +274,25 @@ namespace VelbeRio.Table
             for (int i = 0; i < Table_List.Count; i++)
             {
                 Tab_UnitTemplate tab_Instance = new Tab_UnitTemplate();
-                tab_Instance.m_AttackRatio = float.Parse(Table_List[i].m_AttackRatio);
+                tab_Instance.m_AttackRatio = float.Parse(Table_List[i].m_AttackRatio, CultureInfo.InvariantCulture);
                 for (int j = 0; j < BASEATTRIBUTE_COUNT && j < Table_List[i].m_BaseAttribute.Count; j++)
                 {
                     tab_Instance.m_BaseAttribute[j] = Table_List[i].m_BaseAttribute[j];
                 }
-                tab_Instance.m_BreakDefend = float.Parse(Table_List[i].m_BreakDefend);
-                tab_Instance.m_CDReduction = float.Parse(Table_List[i].m_CDReduction);
-                tab_Instance.m_Crit = float.Parse(Table_List[i].m_Crit);
-                tab_Instance.m_CritDamage = float.Parse(Table_List[i].m_CritDamage);
-                tab_Instance.m_CritDamageReduce = float.Parse(Table_List[i].m_CritDamageReduce);
-                tab_Instance.m_CritDodge = float.Parse(Table_List[i].m_CritDodge);
+                tab_Instance.m_BreakDefend = float.Parse(Table_List[i].m_BreakDefend, CultureInfo.InvariantCulture);
+                tab_Instance.m_CDReduction = float.Parse(Table_List[i].m_CDReduction, CultureInfo.InvariantCulture);
+                tab_Instance.m_Crit = float.Parse(Table_List[i].m_Crit, CultureInfo.InvariantCulture);
+                tab_Instance.m_CritDamage = float.Parse(Table_List[i].m_CritDamage, CultureInfo.InvariantCulture);
+                tab_Instance.m_CritDamageReduce = float.Parse(Table_List[i].m_CritDamageReduce, CultureInfo.InvariantCulture);
+                tab_Instance.m_CritDodge = float.Parse(Table_List[i].m_CritDodge, CultureInfo.InvariantCulture);
                 tab_Instance.m_Defend = int.Parse(Table_List[i].m_Defend);
-                tab_Instance.m_FreezeResistance = float.Parse(Table_List[i].m_FreezeResistance);
-                tab_Instance.m_HitFreeze = float.Parse(Table_List[i].m_HitFreeze);
-                tab_Instance.m_HpRatio = float.Parse(Table_List[i].m_HpRatio);
-                tab_Instance.m_HpRecovery = float.Parse(Table_List[i].m_HpRecovery);
-                tab_Instance.m_Sp = float.Parse(Table_List[i].m_Sp);
-                tab_Instance.m_SpGet = float.Parse(Table_List[i].m_SpGet);
-                tab_Instance.m_SpRecovery = float.Parse(Table_List[i].m_SpRecovery);
+                tab_Instance.m_FreezeResistance = float.Parse(Table_List[i].m_FreezeResistance, CultureInfo.InvariantCulture);
+                tab_Instance.m_HitFreeze = float.Parse(Table_List[i].m_HitFreeze, CultureInfo.InvariantCulture);
+                tab_Instance.m_HpRatio = float.Parse(Table_List[i].m_HpRatio, CultureInfo.InvariantCulture);
+                tab_Instance.m_HpRecovery = float.Parse(Table_List[i].m_HpRecovery, CultureInfo.InvariantCulture);
+                tab_Instance.m_Sp = float.Parse(Table_List[i].m_Sp, CultureInfo.InvariantCulture);
+                tab_Instance.m_SpGet = float.Parse(Table_List[i].m_SpGet, CultureInfo.InvariantCulture);
+                tab_Instance.m_SpRecovery = float.Parse(Table_List[i].m_SpRecovery, CultureInfo.InvariantCulture);
                 tab_Instance.m_ID = int.Parse(Table_List[i].m_ID);
 
                 int num = int.Parse(Table_List[i].m_ID);

@@ -4,6 +4,7 @@ using System.Collections;
 using System.IO;
 using UnityEngine;
 using System.Runtime.Serialization.Formatters.Binary;
+using System.Globalization;
 using ProtoMsg;
 
 namespace VelbeRio.Table
@@ -154,12 +155,12 @@ namespace VelbeRio.Table
 			// null into 0 instead of throwing.
 			_unit.m_EffectPath = valuesList[(int)_ID.ID_EFFECTPATH] as string;
 			_unit.m_ID = Convert.ToInt32(valuesList[(int)_ID.ID_ID] as string);
-			_unit.m_Px = Convert.ToSingle(valuesList[(int)_ID.ID_PX] as string);
-			_unit.m_Py = Convert.ToSingle(valuesList[(int)_ID.ID_PY] as string);
-			_unit.m_Pz = Convert.ToSingle(valuesList[(int)_ID.ID_PZ] as string);
-			_unit.m_Rx = Convert.ToSingle(valuesList[(int)_ID.ID_RX] as string);
-			_unit.m_Ry = Convert.ToSingle(valuesList[(int)_ID.ID_RY] as string);
-			_unit.m_Rz = Convert.ToSingle(valuesList[(int)_ID.ID_RZ] as string);
+			_unit.m_Px = Convert.ToSingle(valuesList[(int)_ID.ID_PX] as string, CultureInfo.InvariantCulture);
+			_unit.m_Py = Convert.ToSingle(valuesList[(int)_ID.ID_PY] as string, CultureInfo.InvariantCulture);
+			_unit.m_Pz = Convert.ToSingle(valuesList[(int)_ID.ID_PZ] as string, CultureInfo.InvariantCulture);
+			_unit.m_Rx = Convert.ToSingle(valuesList[(int)_ID.ID_RX] as string, CultureInfo.InvariantCulture);
+			_unit.m_Ry = Convert.ToSingle(valuesList[(int)_ID.ID_RY] as string, CultureInfo.InvariantCulture);
+			_unit.m_Rz = Convert.ToSingle(valuesList[(int)_ID.ID_RZ] as string, CultureInfo.InvariantCulture);
 			// A duplicate key is only logged here. The Add below then throws ArgumentException.
 			if (_object.ContainsKey(nkey))
 			{

@@ -10,13 +10,13 @@ public class FingerprintJson
     //解析出版本号，没有内容或格式不对时为默认版本号(-1)
     public static VersionNumber LoadVersion(string json)
     {
-        return LoadVersion(FensaLin.jsonDecode(json) as Hashtable);
+        return LoadVersion(MiniJSON.jsonDecode(json) as Hashtable);
     }
 
     //解析到Fingerprint.s_fingerprint
     public static void LoadData(string json)
     {
-        Hashtable script = FensaLin.jsonDecode(json) as Hashtable;
+        Hashtable script = MiniJSON.jsonDecode(json) as Hashtable;
         Fingerprint fingerprint = new Fingerprint();
         fingerprint.versionNumber = LoadVersion(script);
         fingerprint.sha = string.Empty;

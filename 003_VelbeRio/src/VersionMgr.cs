@@ -174,7 +174,7 @@ namespace VersionTool
         /// </summary>
         IEnumerator DownloadRes(string versionText)
         {
-            Hashtable script = FensaLin.jsonDecode(versionText) as Hashtable;
+            Hashtable script = MiniJSON.jsonDecode(versionText) as Hashtable;
             ArrayList resList = script != null ? script["res"] as ArrayList : null;
             if (resList == null)
             {

@@ -82,7 +82,7 @@ public class VersionNumberJson
 	public static VersionNumber LoadData(UnityEngine.TextAsset _asset)
 	{
 		VersionNumber versionNumber = new VersionNumber();
-		Hashtable script = FensaLin.jsonDecode(_asset.text) as Hashtable;
+		Hashtable script = MiniJSON.jsonDecode(_asset.text) as Hashtable;
 		versionNumber.version = int.Parse(script["version"].ToString());
 		versionNumber.content_revision = int.Parse(script["content_revision"].ToString());
 		versionNumber.build = int.Parse(script["build"].ToString());

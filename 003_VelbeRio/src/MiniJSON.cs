@@ -6,7 +6,7 @@ using LitJson;
 /// JSON解析：对象转成Hashtable，数组转成ArrayList，字符串、数字(double)、true/false、null。
 /// 顶层须为对象或数组，格式不对时返回null。解析交给LitJson。
 /// </summary>
-public static class FensaLin
+public static class MiniJSON
 {
     public static object jsonDecode(string json)
     {

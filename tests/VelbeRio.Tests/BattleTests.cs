@@ -7,7 +7,7 @@ using UnityEngine;
 using VelbeRio.Table;
 using Xunit;
 
-// The battle (jobs J04, J10, J11, J17): the first-gate tutorial played by taps in the player, then the rules
+// The battle: the first-gate tutorial played by taps in the player, then the rules
 // it rests on run in this process on the real data: damage, appraise and stars, drops.
 [Collection("Engine")]
 public class BattleTests

@@ -1,7 +1,7 @@
 using System.IO;
 using Xunit;
 
-// The start (job J01–J03, J07): scene Init, frames, then the hub through the game's own classes.
+// The start: scene Init, frames, then the hub through the game's own classes.
 [Collection("Engine")]
 public class BootTests
 {

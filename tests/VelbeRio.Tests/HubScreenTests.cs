@@ -6,7 +6,7 @@ using System.Text.RegularExpressions;
 using UnityEngine;
 using Xunit;
 
-// The hub screens (jobs J07–J09, J18, J19, J25–J27): the player runs a typed script on a profile saved by
+// The hub screens (main menu, level select, ready, sweep, item info, tips, settings): the player runs a typed script on a profile saved by
 // the game's own calls; the rules and the sound settings run in this process on the real data.
 [Collection("Engine")]
 public class HubScreenTests

@@ -13,7 +13,7 @@ using UnityEngine;
 using VelbeRio.Table;
 using Xunit;
 
-// Network mode (J20, J21) against the stand-in game server (stubs/GameServer), started here as a child process
+// Network mode against the stand-in game server (stubs/GameServer), started here as a child process
 // on a free 127.0.0.1 port and stopped at the end. The player runs as a child process with --net --server URL;
 // the cloud save (ClientMgr.UseSFNet, a code switch) and the transport rules run in this process.
 [Collection("Engine")]

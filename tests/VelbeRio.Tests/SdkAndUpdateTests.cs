@@ -9,7 +9,7 @@ using VelbeRio.Updater;
 using VersionTool;
 using Xunit;
 
-// Payment (job §5) and hot update (J01). A purchase runs in a child process of the test-only ScenarioHost
+// Payment and hot update. A purchase runs in a child process of the test-only ScenarioHost
 // (the player plus the typed command "paid", the test's own call of AndroidJavaStandIn.AnswerNextPurchasePaid);
 // the update runs VersionMgr in this process on a scene of its own, without booting the game.
 [Collection("Engine")]

@@ -6,10 +6,11 @@ using System.Threading;
 using UnityEngine;
 using Xunit;
 
-// Hub screens (jobs J05, J06, J12–J16, J22–J24): one typed run of the player a job, then the rules the
+// Hub screens where coins, HC and stamina are spent or won (skills, characters, shop, draw, gifts, GM console,
+// story, stamina, the tutorial chain): one typed run of the player a job, then the rules the
 // jobs rest on through the game's own classes.
 [Collection("Engine")]
-public class HubScreen2Tests
+public class HubSpendingScreenTests
 {
 	static readonly string Res = Path.Combine(AppContext.BaseDirectory, "Resources");
 	static readonly string Scenes = Path.Combine(AppContext.BaseDirectory, "Scenes");

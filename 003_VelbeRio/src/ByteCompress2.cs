@@ -18,7 +18,6 @@ public class ByteCompress2 : MonoBehaviour
         zipStream.Write(inputBytes, 0, inputBytes.Length);
         zipStream.Close();
         
-        byte[] outputBytes = outStream.ToArray();
         return outStream;
     }
     
@@ -38,7 +37,6 @@ public class ByteCompress2 : MonoBehaviour
         {
             outStream.Write(writeData, 0, size); 
         }
-        byte[] outputBytes = outStream.ToArray();
         return outStream;
     }
 }

@@ -268,7 +268,7 @@ public class PlayerTeach
         // untouched.
         if (TeackSkill2Flag)
         {
-            PlayerData.Inst.playerSkill.initiativeSkillBookInfo[1] = new ItemBookInfo(); ;
+            PlayerData.Inst.playerSkill.initiativeSkillBookInfo[1] = new ItemBookInfo();
             TeackSkill2Flag = false;
         }
        

@@ -87,7 +87,7 @@ public class SoundManager : MonoBehaviour
         }
 
         string targetMusicName = null;
-        SoundClipList soundClipList = backgroundMusicList; ;
+        SoundClipList soundClipList = backgroundMusicList;
         targetMusicName = clipName;
 
         SoundClip targetSoundClip = null;

@@ -28,7 +28,7 @@ public class Spawner : MonoBehaviour {
 	public static GameObject shadowPrefab {
 		get {
 			if (m_shadowPrefab == null) {
-				m_shadowPrefab = Resources.Load("Art/shadow") as GameObject;;
+				m_shadowPrefab = Resources.Load("Art/shadow") as GameObject;
 			}
 			return m_shadowPrefab;
 		}

@@ -611,7 +611,7 @@ public class UIChooseLevel : UIControl
             icon.gameObject.SetActive(true);
             rank4Icon.gameObject.SetActive(false);
             rank5Icon.gameObject.SetActive(false);
-            Tab_ResourcesSetting resourceTab=null; ;
+            Tab_ResourcesSetting resourceTab=null;
             if (info.type == RewardType.Gold)
             {
                 resourceTab = TableManager.GetResourcesSettingByID(2);
@@ -743,7 +743,7 @@ public class UIChooseLevel : UIControl
             var oPower = PlayerData.Inst.GetPower();
             // Every round is built before the display starts, and the level-up check compares with
             // the level before all ten rounds.
-            List<RewardInfo> r = new List<RewardInfo>(); ;
+            List<RewardInfo> r = new List<RewardInfo>();
 
             if (ClientMgr.useNet)
             {

@@ -256,7 +256,7 @@ namespace VelbeRio.Table
                     _sNpcUnitAttribute.m_SkillTemplate[j] = Table_List[i].m_SkillTemplate[j];
                 }
 
-                _sNpcUnitAttribute.m_UnitCamp = int.Parse(Table_List[i].m_UnitCamp); ;
+                _sNpcUnitAttribute.m_UnitCamp = int.Parse(Table_List[i].m_UnitCamp);
                 _sNpcUnitAttribute.m_UnitTemplate = int.Parse(Table_List[i].m_UnitTemplate);
                 _sNpcUnitAttribute.m_UnitType = int.Parse(Table_List[i].m_UnitType);
                 var m_ID = int.Parse(Table_List[i].m_ID);

@@ -272,7 +272,7 @@ namespace VelbeRio.Table
                 {
                     _sPlayerUnitAttribute.m_BaseSkillItem[j] = Table_List[i].m_BaseSkillItem[j];
                 }
-                _sPlayerUnitAttribute.m_PassiveSkillBook = int.Parse(Table_List[i].m_PassiveSkillBook); ;
+                _sPlayerUnitAttribute.m_PassiveSkillBook = int.Parse(Table_List[i].m_PassiveSkillBook);
                 _sPlayerUnitAttribute.m_Portrait = int.Parse(Table_List[i].m_Portrait);
                 _sPlayerUnitAttribute.m_UniqueSkillBook = int.Parse(Table_List[i].m_UniqueSkillBook);
                 _sPlayerUnitAttribute.m_UnitTemplate = int.Parse(Table_List[i].m_UnitTemplate);

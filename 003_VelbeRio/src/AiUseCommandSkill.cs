@@ -28,7 +28,6 @@ public class AiUseCommandSkill : AiBehaviour
         manager.MoveEnded = false;
         manager.RotateStarted = false;
         manager.RotateEnded = false;
-        manager.MoveCompleted = false;
         //设置行为时间
         manager.LastTime = m_behaviourTime;
         //注册命令技能消息

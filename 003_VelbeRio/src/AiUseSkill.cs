@@ -30,7 +30,6 @@ public class AiUseSkill : AiBehaviour
         manager.MoveEnded = false;
         manager.RotateStarted = false;
         manager.RotateEnded = false;
-        manager.MoveCompleted = false;
         //设置行为时间
         manager.LastTime = m_behaviourTime;
         //反击自动攻击GO标记归false

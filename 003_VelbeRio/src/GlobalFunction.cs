@@ -2561,10 +2561,9 @@ public static class GlobalFunction
     {
         if (SoundManager.Active == null)
         {
-            SoundManager sound = null;
             // On first creation this returns the new instance.
             GameObject go = GameObject.Instantiate(Resources.Load("DynamicManager/SoundManager")) as GameObject;
-            sound = go.GetComponent<SoundManager>();
+            SoundManager sound = go.GetComponent<SoundManager>();
             return sound;
         }
         return SoundManager.Active;

@@ -121,14 +121,7 @@ public class UIChooseCharacter : UIControl {
         // Portrait sprites follow the fighter ID: fighter 1 uses sprite 7000, fighter 4 uses 7003.
         GlobalFunction.SetSprite(CharacterPortrait, 7000 + info.ID - 1);
         //名字
-        if (info.ID == 1)
-        {
-            CharacterName.text = string.Format(Global.GetString(7000), new object[0]);
-        }
-        else
-        {
-            CharacterName.text = string.Format(Global.GetString(7000 + info.ID - 1), new object[0]);
-        }
+        CharacterName.text = string.Format(Global.GetString(7000 + info.ID - 1), new object[0]);
         //是否购买
         if (info.ID == PlayerData.Inst.selectTempId)
         {

@@ -1549,7 +1549,7 @@ public class AiManager : MonoBehaviour
                 // Control here is limited to skills whose total cooldown is at most lowCDBound.
                 if (CheckHasAvailableSkillViaStategy(SkillAiData.StategyType.Control, 0, lowCDBound))
                 {
-                    CurrentSkillId = ChooseFirstNearAvailableSkill(m_skills[(int)SkillAiData.StategyType.Control], distance);
+                    CurrentSkillId = ChooseFirstNearAvailableSkill(m_skills[(int)SkillAiData.StategyType.Control], distance, lowCDBound);
                     if (CurrentSkillId != Global.INVALID_SKILL_ID)
                     {
                         CurrentSkillTarget = CUR_TARGET;
@@ -1608,7 +1608,7 @@ public class AiManager : MonoBehaviour
             {
                 if (CheckHasAvailableSkillViaStategy(SkillAiData.StategyType.Control, 0.0f, lowCDBound))
                 {
-                    CurrentSkillId = ChooseFirstAvailableSkill(m_skills[(int)SkillAiData.StategyType.Control]);
+                    CurrentSkillId = ChooseFirstAvailableSkill(m_skills[(int)SkillAiData.StategyType.Control], lowCDBound);
                     if (CurrentSkillId != Global.INVALID_SKILL_ID)
                     {
                         CurrentSkillTarget = CUR_TARGET;
@@ -1617,7 +1617,7 @@ public class AiManager : MonoBehaviour
                 }
                 if (CheckHasAvailableSkillViaStategy(SkillAiData.StategyType.HealTempReduce, 0.0f, lowCDBound))
                 {
-                    CurrentSkillId = ChooseFirstAvailableSkill(m_skills[(int)SkillAiData.StategyType.HealTempReduce]);
+                    CurrentSkillId = ChooseFirstAvailableSkill(m_skills[(int)SkillAiData.StategyType.HealTempReduce], lowCDBound);
                     if (CurrentSkillId != Global.INVALID_SKILL_ID)
                     {
                         CurrentSkillTarget = CUR_TARGET;
@@ -1638,7 +1638,7 @@ public class AiManager : MonoBehaviour
             // if all above is no, just do normal atk.
             if (CheckHasAvailableSkillViaStategy(SkillAiData.StategyType.DealDamage, 0.0f, lowCDBound))
             {
-                CurrentSkillId = ChooseRandomAvailableSkill(m_skills[(int)SkillAiData.StategyType.DealDamage]);
+                CurrentSkillId = ChooseRandomAvailableSkill(m_skills[(int)SkillAiData.StategyType.DealDamage], lowCDBound);
                 if (CurrentSkillId != Global.INVALID_SKILL_ID)
                 {
                     CurrentSkillTarget = CUR_TARGET;
@@ -1702,14 +1702,14 @@ public class AiManager : MonoBehaviour
         return ChooseFirstAvailableSkill(m_skills[(int)SkillAiData.StategyType.HighestPriority]);
     }
 
-    private int ChooseFirstAvailableSkill(List<Skill> skills)
+    private int ChooseFirstAvailableSkill(List<Skill> skills, float maxcd = float.MaxValue)
     {
         if (skills != null && skills.Count > 0)
         {
             for (int i = 0; i < skills.Count; i++)
             {
                 int skilld = skills[i].GetSkillId();
-                if (m_actor.m_SkillManager.CanUseSkill(skilld) == SkillManager.UseSkillResult.SKILL_USE_OK)
+                if (skills[i].GetSkillTotalCdTime() <= maxcd && m_actor.m_SkillManager.CanUseSkill(skilld) == SkillManager.UseSkillResult.SKILL_USE_OK)
                 {
                     return skilld;
                 }
@@ -1718,7 +1718,7 @@ public class AiManager : MonoBehaviour
         return Global.INVALID_SKILL_ID;
     }
 
-    private int ChooseFirstNearAvailableSkill(List<Skill> skills, float distance)
+    private int ChooseFirstNearAvailableSkill(List<Skill> skills, float distance, float maxcd = float.MaxValue)
     {
         if (skills != null && skills.Count > 0)
         {
@@ -1730,7 +1730,7 @@ public class AiManager : MonoBehaviour
                 Tab_AIData aiDataTable = TableManager.GetAIDataByID(skillTable.AIData);
                 if (aiDataTable != null)
                 {
-                    if (distance <= aiDataTable.MaxDistance && m_actor.m_SkillManager.CanUseSkill(skilld) == SkillManager.UseSkillResult.SKILL_USE_OK)
+                    if (distance <= aiDataTable.MaxDistance && skills[i].GetSkillTotalCdTime() <= maxcd && m_actor.m_SkillManager.CanUseSkill(skilld) == SkillManager.UseSkillResult.SKILL_USE_OK)
                     {
                         return skilld;
                     }
@@ -1740,7 +1740,7 @@ public class AiManager : MonoBehaviour
         return Global.INVALID_SKILL_ID;
     }
 
-    private int ChooseRandomAvailableSkill(List<Skill> skills)
+    private int ChooseRandomAvailableSkill(List<Skill> skills, float maxcd = float.MaxValue)
     {
         List<int> availableSkill = new List<int>();
         if (skills != null && skills.Count > 0)
@@ -1748,7 +1748,7 @@ public class AiManager : MonoBehaviour
             for (int i = 0; i < skills.Count; i++)
             {
                 int skilld = skills[i].GetSkillId();
-                if (m_actor.m_SkillManager.CanUseSkill(skilld) == SkillManager.UseSkillResult.SKILL_USE_OK)
+                if (skills[i].GetSkillTotalCdTime() <= maxcd && m_actor.m_SkillManager.CanUseSkill(skilld) == SkillManager.UseSkillResult.SKILL_USE_OK)
                 {
                     availableSkill.Add(skilld);
                 }

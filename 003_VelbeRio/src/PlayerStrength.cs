@@ -7,7 +7,7 @@ using Object = UnityEngine.Object;
 public class PlayerStrength : MonoBehaviour
 {
     private bool isInit = false;
-    private int OneMin = 1;
+    private int OneMin = 60;
     private int m_LastStrength;
     private int CurrentStrength;
     private int StrengthRestoreTime;//体力恢复时间
@@ -63,8 +63,8 @@ public class PlayerStrength : MonoBehaviour
     void Update()
     {
         if (!isInit) return;
-        // IfUpdateFlag is refreshed by Reset, spending and each growth tick; AddStrength and
-        // RestoreAllStrength leave it unchanged.
+        // IfUpdateFlag is refreshed by Reset, RestoreAllStrength, spending from the cap and each
+        // growth tick; AddStrength leaves it unchanged.
         if (!IfUpdateFlag) return;//体力已经回满后,不再更新计时器.
 
         OneSec -= Time.deltaTime;
@@ -223,8 +223,6 @@ public class PlayerStrength : MonoBehaviour
     void ResetStrengthRestoreTime()
     {
         StrengthRestoreTime = Global.GetGameConfigInt(Global.GameConfigType.StrengthRestoreTime);//分钟
-        // OneMin is 1, so the configured value ends up counted as seconds by Update's per-second
-        // countdown.
         RefreshStrengthTime = StrengthRestoreTime * OneMin;
         ChangingRefreshStrengthTime = RefreshStrengthTime;
     }
@@ -268,12 +266,13 @@ public class PlayerStrength : MonoBehaviour
             // amounts also return false.
             if (newStrength >= 0)
             {
+                bool wasFull = IsReachStrengthUpperLimit();
                 CurrentStrength = newStrength;
                 SaveStrength();
-                CheckUpdateFlag();
+                if (wasFull) CheckUpdateFlag();//未满时计时器继续走
 
                 //从满体力开始消耗体力,重置保存时间为当前时间
-                if (IfUpdateFlag)
+                if (wasFull && IfUpdateFlag)
                 {
                     SaveTimeSenconds();
                 }
@@ -324,8 +323,8 @@ public class PlayerStrength : MonoBehaviour
         {
             CurrentStrength = GetStrengthUpperLimit();
             SaveStrength();
-            // Saves the current time rather than zero even though the pool is now full.
-            SaveTimeSenconds();
+            // The pool is full: the timer stops and zero is saved.
+            CheckUpdateFlag();
         }
     }
     /// <summary>

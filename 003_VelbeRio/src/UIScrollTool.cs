@@ -65,9 +65,7 @@ public class UIScrollTool : MonoBehaviour {
 	//把列表滚动到最底下
 	public static void SetPostionInBottom(ScrollRect sr)
 	{
-		var pos = sr.content.position;
-		pos.y =-200;
-		sr.content.position = pos;
+		sr.verticalNormalizedPosition = 0;
 	}
 
 	private void Update () {

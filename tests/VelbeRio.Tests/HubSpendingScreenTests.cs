@@ -273,10 +273,18 @@ public class HubSpendingScreenTests
 		Assert.Equal(60, strength.GetCurrentStrength());
 		Assert.True(strength.ReduceStrength(2));
 		Assert.False(strength.ReduceStrength(59));
-		EngineHost.Wait(310);   // a second is 51 frames of 0.02 s (float sum)
+		EngineHost.Wait(200);   // a second is 51 frames of 0.02 s (float sum)
+		Assert.True(strength.ReduceStrength(1));   // below the cap the countdown runs on
+		EngineHost.Wait(110);
+		Assert.Equal(58, strength.GetCurrentStrength());
+		EngineHost.Wait(310);
 		Assert.Equal(59, strength.GetCurrentStrength());
 		EngineHost.Wait(310);
 		Assert.Equal(60, strength.GetCurrentStrength());
+		EngineHost.Wait(310);
+		Assert.Equal(60, strength.GetCurrentStrength());
+		strength.ReduceStrength(10);
+		strength.RestoreAllStrength();             // full again: the countdown stops
 		EngineHost.Wait(310);
 		Assert.Equal(60, strength.GetCurrentStrength());
 		strength.ReduceStrength(10);
